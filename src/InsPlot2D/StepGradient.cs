@@ -39,7 +39,7 @@ namespace InsPlot2D
                     if (prop < 1.0 / 3.0) return Color.Red;
                     else if (prop < 2.0 / 3.0) return Color.Green;
                     return Color.Blue;
-                // The seventh band ends at 0.825, so 0.85 gives Pink, while 0.8 gives Purple.
+                // Eight equal bands split at k/8, so 0.85 gives Purple and 0.9 gives Pink.
                 case Type.Rainbow:
                     if (prop < 1.0 / 8.0) return Color.Red;
                     else if (prop < 2.0 / 8.0) return Color.Orange;
@@ -47,7 +47,7 @@ namespace InsPlot2D
                     else if (prop < 4.0 / 8.0) return Color.Green;
                     else if (prop < 5.0 / 8.0) return Color.Cyan;
                     else if (prop < 6.0 / 8.0) return Color.Blue;
-                    else if (prop < 0.825) return Color.Purple;
+                    else if (prop < 7.0 / 8.0) return Color.Purple;
                     return Color.Pink;
                 default:
                     return Color.Black;

@@ -4,9 +4,9 @@
  * and coefficients. File_Read_Data only stores the chosen path in DEF_DATA_FILE, while the
  * Get_File_Data methods take a path argument and parse it. Each loader works in two passes: the
  * first counts and validates every value before any shared array is touched, and the second
- * resizes, clears and fills the buffers. When more than WINDOWSIZE samples arrive, every step-th
- * one is kept. Failures show a message box and return a negative code, except for the initial file
- * read in the two file loaders.
+ * resizes, clears and fills the buffers. When more than WINDOWSIZE samples arrive, WINDOWSIZE of
+ * them, spread evenly over the whole profile, are kept. Failures show a message box and return a
+ * negative code, except for the initial file read in the two file loaders.
  */
 using System;
 namespace MTFAnalysis
@@ -102,7 +102,8 @@ namespace MTFAnalysis
 					}
 				}
 				// Resized to the exact count from the first pass and zeroed, so the second pass
-				// fills indices 0 to num3-1 with nothing left from a longer earlier load.
+				// fills indices 0 to num3-1 with nothing left from a longer earlier load; both
+				// counters restart, so X also runs 0 to num3-1.
 				System.Array.Resize<double>(ref clsCommon.gDataX, num3);
 				System.Array.Resize<double>(ref clsCommon.gDataY, num3);
 				System.Array.Resize<double>(ref clsCommon.gCopyDataY, num3);
@@ -110,6 +111,7 @@ namespace MTFAnalysis
 				System.Array.Clear(clsCommon.gDataY, 0, clsCommon.gDataY.Length);
 				System.Array.Clear(clsCommon.gCopyDataY, 0, clsCommon.gCopyDataY.Length);
 				num3 = 0;
+				num4 = 0;
 				for (int i = 0; i < array.Length; i++)
 				{
 					if (array[i].Trim() != "")
@@ -130,21 +132,20 @@ namespace MTFAnalysis
 					}
 				}
 				clsCommon.gLineCount = num3;
-				// Thins to WINDOWSIZE points with an integer step of num3 / WINDOWSIZE; with 2500
-				// samples and a window of 1000 the step is 2, so indices 0, 2, …, 1998 are kept
-				// and the tail past 1998 is dropped.
+				// Thins to WINDOWSIZE points at indices i * num3 / WINDOWSIZE; with 2500 samples
+				// and a window of 1000 that keeps 0, 2, 5, …, 2497, spanning the whole profile.
 				if (num3 > clsCommon.WINDOWSIZE)
 				{
 					int num5 = clsCommon.WINDOWSIZE;
 					double[] array3 = new double[num5];
 					double[] array4 = new double[num5];
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
-					// Because i stays below WINDOWSIZE, i*num3/WINDOWSIZE stays below num3, and
-					// the step never exceeds num3 / WINDOWSIZE, so every index read is in range.
+					// Because i stays below WINDOWSIZE, i*num3/WINDOWSIZE stays below num3, so
+					// every index read is in range.
 					for (int i = 0; i * num3 / clsCommon.WINDOWSIZE < num3 && i < num5; i++)
 					{
-						array3[i] = clsCommon.gDataX[i * (num3 / clsCommon.WINDOWSIZE)];
-						array4[i] = clsCommon.gDataY[i * (num3 / clsCommon.WINDOWSIZE)];
+						array3[i] = clsCommon.gDataX[i * num3 / clsCommon.WINDOWSIZE];
+						array4[i] = clsCommon.gDataY[i * num3 / clsCommon.WINDOWSIZE];
 						// Lets the form process pending messages while the loop runs.
 						System.Windows.Forms.Application.DoEvents();
 					}
@@ -248,8 +249,7 @@ namespace MTFAnalysis
 					}
 				}
 				clsCommon.gLineCount = num3;
-				// Same thinning as the tab loader: integer step num3 / WINDOWSIZE, first
-				// WINDOWSIZE picks kept.
+				// Same thinning as the tab loader: WINDOWSIZE picks at i * num3 / WINDOWSIZE.
 				if (num3 > clsCommon.WINDOWSIZE)
 				{
 					int num7 = clsCommon.WINDOWSIZE;
@@ -258,8 +258,8 @@ namespace MTFAnalysis
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
 					for (int i = 0; i * num3 / clsCommon.WINDOWSIZE < num3 && i < num7; i++)
 					{
-						array3[i] = clsCommon.gDataX[i * (num3 / clsCommon.WINDOWSIZE)];
-						array4[i] = clsCommon.gDataY[i * (num3 / clsCommon.WINDOWSIZE)];
+						array3[i] = clsCommon.gDataX[i * num3 / clsCommon.WINDOWSIZE];
+						array4[i] = clsCommon.gDataY[i * num3 / clsCommon.WINDOWSIZE];
 						System.Windows.Forms.Application.DoEvents();
 					}
 					clsCommon.gDataX = array3;
@@ -313,8 +313,8 @@ namespace MTFAnalysis
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
 					for (int i = 0; i * num / clsCommon.WINDOWSIZE < num && i < num3; i++)
 					{
-						array[i] = clsCommon.gDataX[i * (num / clsCommon.WINDOWSIZE)];
-						array2[i] = clsCommon.gDataY[i * (num / clsCommon.WINDOWSIZE)];
+						array[i] = clsCommon.gDataX[i * num / clsCommon.WINDOWSIZE];
+						array2[i] = clsCommon.gDataY[i * num / clsCommon.WINDOWSIZE];
 						System.Windows.Forms.Application.DoEvents();
 					}
 					clsCommon.gDataX = array;

@@ -389,9 +389,9 @@ namespace MTFAnalysis
                 for (Int32 iI = 0; iI <= rCount; iI++)
                 {
                     Int32 rError = 0;
-                    // The order test stops one pair short of rCount, so the last checked row is
-                    // compared with nothing after it.
-                    if (iI < rCount - 1)
+                    // The order test covers every pair up to rCount, the last checked row
+                    // included.
+                    if (iI < rCount)
                     {
                         if (clsCommon.pCopybaseline_pos[iI] > clsCommon.pCopybaseline_pos[iI + 1])
                         {
