@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using SirialNumbers;
 namespace InsPlot2D
 {
     public class clsSirialNumbers
