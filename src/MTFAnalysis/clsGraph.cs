@@ -1,7 +1,7 @@
 using System;
 using InsPlot2D;
 using InsPlot2D.Windows;
-using InsPlot2D.Windows.PlotSurface2D.Interactions;
+using static InsPlot2D.Windows.PlotSurface2D.Interactions;
 using System.Drawing;
 
 namespace MTFAnalysis
