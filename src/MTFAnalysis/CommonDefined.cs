@@ -89,7 +89,7 @@ namespace MTFAnalysis
 
 		public static string Get_UserPath()
 		{
-			string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\MISSION\\" + gAppName_String;
+			string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MISSION", gAppName_String);
 			if (!Directory.Exists(path))
 			{
 				Directory.CreateDirectory(path);
