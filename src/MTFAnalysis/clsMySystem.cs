@@ -803,5 +803,68 @@ namespace MTFAnalysis
             return 0;
         }
 
+        /// <summary>
+        /// Turns the SWRF into the MTF by Coltman's series. For each usable group i at
+        /// f = spatialfrequency[i-1]: pmtf[i] = (PI/4) * sum over k &lt; termcount of
+        /// sign(c_k) * S(|c_k| * f) / |c_k|. S is the SWRF of the usable groups, linear between
+        /// their frequencies and, past the highest one, the exponential fitted through the last two
+        /// usable points (0 where that fit can't be made).
+        /// </summary>
+        public static int CalculateColtmanMTF(double[] pswrf, ref double[] pmtf, int elementcount)
+        {
+            int i, k, n = 0;
+            double alpha = 0, beta = 0;
+            double[] fx = new double[elementcount];
+            double[] sy = new double[elementcount];
+            for (i = 1; i < elementcount; i++)
+            {
+                if (clsCommon.wavedata_flag[i] == 1)
+                {
+                    fx[n] = clsCommon.spatialfrequency[i - 1];
+                    sy[n] = pswrf[i];
+                    n++;
+                }
+            }
+            if (n > 1)
+                CalculateExponentialInterpolatingConfficient(fx[n - 2], fx[n - 1], sy[n - 2], sy[n - 1], ref alpha, ref beta);
+            if (n < 2 || double.IsNaN(alpha) || double.IsInfinity(alpha) || double.IsNaN(beta) || double.IsInfinity(beta))
+            {
+                alpha = 0;
+                beta = 0;
+            }
+            for (i = 1; i < elementcount; i++)
+            {
+                if (clsCommon.wavedata_flag[i] == 1)
+                {
+                    double f = clsCommon.spatialfrequency[i - 1];
+                    double total = 0;
+                    for (k = 0; k < clsCommon.termcount; k++)
+                    {
+                        double c = Math.Abs(clsCommon.coltman_confficient[k]);
+                        total += Math.Sign(clsCommon.coltman_confficient[k]) * InterpolateSWRF(fx, sy, n, c * f, alpha, beta) / c;
+                    }
+                    pmtf[i] = Math.PI / 4 * total;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The SWRF at x from the n usable points (fx ascending), or alpha * exp(-beta * x) past the
+        /// last one.
+        /// </summary>
+        private static double InterpolateSWRF(double[] fx, double[] sy, int n, double x, double alpha, double beta)
+        {
+            int j;
+            if (x > fx[n - 1])
+                return alpha * Math.Exp(-beta * x);
+            for (j = 0; j < n - 1; j++)
+            {
+                if (x <= fx[j + 1])
+                    return sy[j] + (sy[j + 1] - sy[j]) * (x - fx[j]) / (fx[j + 1] - fx[j]);
+            }
+            return sy[n - 1];
+        }
+
     }
 }
