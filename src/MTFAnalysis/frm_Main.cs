@@ -345,7 +345,8 @@ namespace MTFAnalysis
                     DataGridView1[3, i].Value = clsCommon.relative_relativeminimum[i].ToString("0.0");
                     DataGridView1[4, i].Value = clsCommon.pcontrast[i].ToString("0.000");
                     DataGridView1[5, i].Value = clsCommon.pswrf[i].ToString("0.000");
-                    DataGridView1[6, i].Value = clsCommon.pmtf[i].ToString("0.000");
+                    //MTFは空間周波数のある群(2行目から)だけ
+                    if (i > 0) DataGridView1[6, i].Value = clsCommon.pmtf[i].ToString("0.000");
                 }
             }
 
@@ -396,6 +397,8 @@ namespace MTFAnalysis
                 return;
             }
             frm_WaveSplit f = new frm_WaveSplit();
+            //Monoでは行の高さが12ptの文字に合わせて自動で広がらないため、文字が収まる高さにする
+            f.DataGridView6.RowTemplate.Height = 26;
             f.ShowDialog();
             //OKの時は設定した位置で再計算する
             if (clsCommon.gFormWaveSplit_OkCancelFlag) Analysis_Data(false);

@@ -243,7 +243,7 @@ namespace MTFAnalysis.Tests
             string[] rows = File.ReadAllLines(path, System.Text.Encoding.GetEncoding(932));
             Assert.Equal(1 + clsCommon.baseline, rows.Length);
             Assert.Equal("No.,cycles/㎜,最大値,最小値,コントラスト,SWRF,MTF", rows[0]);
-            Assert.Equal(new[] { "1", "-", "220.0", "20.0", "0.833", "1.000" }, rows[1].Split(',').Take(6));
+            Assert.Equal("1,-,220.0,20.0,0.833,1.000,", rows[1]);
             Assert.Equal(new[] { "3", "1.50", "215.0", "25.0", "0.792", "0.950" }, rows[3].Split(',').Take(6));
             Assert.Equal("13,8.00,,,,,", rows[13]);
         }
