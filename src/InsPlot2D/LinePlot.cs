@@ -3,25 +3,15 @@
  * Pen; when the arrays differ in length, the extra values of the longer one are ignored.
  * Listed in the legend under Label (when that is not empty) as a short line of the same pen.
  */
-using System;
 using System.Drawing;
 
 namespace InsPlot2D
 {
-    public class LinePlot : IDrawable, ILegendItem
+    public class LinePlot : XYPlot
     {
-        public double[] AbscissaData { get; set; }
-        public double[] OrdinateData { get; set; }
         public Pen Pen { get; set; } = new Pen(Color.Black);
-        public string Label { get; set; } = "";
-        public bool ShowInLegend { get; set; } = true;
 
-        private int Count
-        {
-            get { return AbscissaData == null || OrdinateData == null ? 0 : Math.Min(AbscissaData.Length, OrdinateData.Length); }
-        }
-
-        void IDrawable.Draw(Graphics g, PhysicalAxis xAxis, PhysicalAxis yAxis)
+        public override void Draw(Graphics g, PhysicalAxis xAxis, PhysicalAxis yAxis)
         {
             int n = Count;
             if (n < 2) return;
@@ -33,18 +23,7 @@ namespace InsPlot2D
             g.DrawLines(Pen, points);
         }
 
-        void IDrawable.ExtendRange(ref double xMin, ref double xMax, ref double yMin, ref double yMax)
-        {
-            for (int i = 0; i < Count; i++)
-            {
-                xMin = Math.Min(xMin, AbscissaData[i]);
-                xMax = Math.Max(xMax, AbscissaData[i]);
-                yMin = Math.Min(yMin, OrdinateData[i]);
-                yMax = Math.Max(yMax, OrdinateData[i]);
-            }
-        }
-
-        void ILegendItem.DrawSample(Graphics g, Rectangle box)
+        internal override void DrawSample(Graphics g, Rectangle box)
         {
             float y = box.Top + box.Height / 2f;
             g.DrawLine(Pen, box.Left, y, box.Right, y);
