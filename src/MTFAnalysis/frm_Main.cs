@@ -188,6 +188,7 @@ namespace MTFAnalysis
             if (f.ShowDialog() != DialogResult.OK) return;
             clsCommon.DEF_MTFIMAGE_INPUTFILE = f.FileName;
             Open_Image_File(f.FileName);
+            Write_SystemIni();
         }
 
         /// <summary>
