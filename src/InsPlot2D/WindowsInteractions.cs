@@ -97,73 +97,57 @@ namespace InsPlot2D.Windows
                 }
             }
 
-            public class VerticalGuideline : Interaction
+            // A line of its colour through the mouse, across the plot area: vertical at the
+            // mouse's x, or horizontal at its y.
+            public abstract class Guideline : Interaction
             {
-                public VerticalGuideline(Color color)
+                protected Guideline(Color color, bool vertical)
                 {
                     color_ = color;
+                    vertical_ = vertical;
                 }
 
                 private readonly Color color_;
-                private int? x_;
+                private readonly bool vertical_;
+                private int? pos_;
 
                 public override void OnMouseMove(PlotSurface2D surface, MouseEventArgs e)
                 {
-                    int? x = surface.PlotArea.Contains(e.Location) ? e.X : (int?)null;
-                    if (x == x_) return;
-                    x_ = x;
+                    int? pos = surface.PlotArea.Contains(e.Location) ? (vertical_ ? e.X : e.Y) : (int?)null;
+                    if (pos == pos_) return;
+                    pos_ = pos;
                     surface.Invalidate();
                 }
 
                 public override void OnMouseLeave(PlotSurface2D surface)
                 {
-                    x_ = null;
+                    pos_ = null;
                     surface.Invalidate();
                 }
 
                 public override void DrawOverlay(Graphics g, PlotSurface2D surface)
                 {
-                    if (x_ == null) return;
+                    if (pos_ == null) return;
                     Rectangle area = surface.PlotArea;
                     using (Pen pen = new Pen(color_))
                     {
-                        g.DrawLine(pen, x_.Value, area.Top, x_.Value, area.Bottom);
+                        if (vertical_) g.DrawLine(pen, pos_.Value, area.Top, pos_.Value, area.Bottom);
+                        else g.DrawLine(pen, area.Left, pos_.Value, area.Right, pos_.Value);
                     }
                 }
             }
 
-            public class HorizontalGuideline : Interaction
+            public class VerticalGuideline : Guideline
             {
-                public HorizontalGuideline(Color color)
+                public VerticalGuideline(Color color) : base(color, true)
                 {
-                    color_ = color;
                 }
+            }
 
-                private readonly Color color_;
-                private int? y_;
-
-                public override void OnMouseMove(PlotSurface2D surface, MouseEventArgs e)
+            public class HorizontalGuideline : Guideline
+            {
+                public HorizontalGuideline(Color color) : base(color, false)
                 {
-                    int? y = surface.PlotArea.Contains(e.Location) ? e.Y : (int?)null;
-                    if (y == y_) return;
-                    y_ = y;
-                    surface.Invalidate();
-                }
-
-                public override void OnMouseLeave(PlotSurface2D surface)
-                {
-                    y_ = null;
-                    surface.Invalidate();
-                }
-
-                public override void DrawOverlay(Graphics g, PlotSurface2D surface)
-                {
-                    if (y_ == null) return;
-                    Rectangle area = surface.PlotArea;
-                    using (Pen pen = new Pen(color_))
-                    {
-                        g.DrawLine(pen, area.Left, y_.Value, area.Right, y_.Value);
-                    }
                 }
             }
         }

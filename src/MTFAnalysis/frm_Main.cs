@@ -270,23 +270,10 @@ namespace MTFAnalysis
         {
             clsMySystem.CalculateColtmanMTF(clsCommon.pswrf, ref clsCommon.pmtf, clsCommon.baseline);
 
-            double[] rX = new double[clsCommon.baseline];
-            double[] rSwrf = new double[clsCommon.baseline];
-            double[] rMtf = new double[clsCommon.baseline];
-            int rCount = 0;
-            for (int i = 1; i < clsCommon.baseline; i++)
-            {
-                if (clsCommon.wavedata_flag[i] == 1)
-                {
-                    rX[rCount] = clsCommon.spatialfrequency[i - 1];
-                    rSwrf[rCount] = clsCommon.pswrf[i];
-                    rMtf[rCount] = clsCommon.pmtf[i];
-                    rCount++;
-                }
-            }
-            Array.Resize(ref rX, rCount);
-            Array.Resize(ref rSwrf, rCount);
-            Array.Resize(ref rMtf, rCount);
+            double[] rX = Get_Usable_Data(clsCommon.spatialfrequency, 1);
+            double[] rSwrf = Get_Usable_Data(clsCommon.pswrf, 0);
+            double[] rMtf = Get_Usable_Data(clsCommon.pmtf, 0);
+            int rCount = rX.Length;
 
             if (clsCommon.LOAD_DATA_LOAD_INDEX == 2)
             {
@@ -305,26 +292,32 @@ namespace MTFAnalysis
         }
 
         /// <summary>
+        /// 使用できる群(1以降で wavedata_flag が1)の値を群の順に返す
+        /// aData[i - aOffset] が群 i の値（spatialfrequency は1つずれているので1）
+        /// </summary>
+        private static double[] Get_Usable_Data(double[] aData, int aOffset)
+        {
+            double[] rData = new double[clsCommon.baseline];
+            int rCount = 0;
+            for (int i = 1; i < clsCommon.baseline; i++)
+            {
+                if (clsCommon.wavedata_flag[i] == 1) rData[rCount++] = aData[i - aOffset];
+            }
+            Array.Resize(ref rData, rCount);
+            return rData;
+        }
+
+        /// <summary>
         /// MTFグラフ、入力値確認グラフ、結果の表、解析時間を表示する
         /// </summary>
         private void Put_Result_Data()
         {
             clsGraph.Put_XY_Data2(PlotSurface2D2);
 
-            double[] rX = new double[clsCommon.baseline];
-            double[] rMax = new double[clsCommon.baseline];
-            double[] rMin = new double[clsCommon.baseline];
-            int rCount = 0;
-            for (int i = 1; i < clsCommon.baseline; i++)
-            {
-                if (clsCommon.wavedata_flag[i] == 1)
-                {
-                    rX[rCount] = clsCommon.spatialfrequency[i - 1];
-                    rMax[rCount] = clsCommon.Bar_relativemaximum[i];
-                    rMin[rCount] = clsCommon.Bar_relativeminimum[i];
-                    rCount++;
-                }
-            }
+            double[] rX = Get_Usable_Data(clsCommon.spatialfrequency, 1);
+            double[] rMax = Get_Usable_Data(clsCommon.Bar_relativemaximum, 0);
+            double[] rMin = Get_Usable_Data(clsCommon.Bar_relativeminimum, 0);
+            int rCount = rX.Length;
             clsGraph.Put_Bar_Data(PlotSurface2D3, rX, rMax, rCount, rX, rMin, rCount);
 
             //No.は波形分離設定と同じく1から
