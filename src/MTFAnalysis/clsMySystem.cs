@@ -52,9 +52,9 @@ namespace MTFAnalysis
             int ni;
             double toatl = (double)0;
             double ave,var;
-            // Returns -1 for more than 500 elements as well as for empty or null input; callers
-            // that compare the result to a small threshold will read -1 as "below".
-            if (element_number < 1 || data == null||element_number>500)
+            // Returns -1 for empty or null input; callers that compare the result to a small
+            // threshold will read -1 as "below".
+            if (element_number < 1 || data == null)
                 return  -1;
             ave = clsMySystem.MyCalculateAve(data, element_number);
 
@@ -113,10 +113,14 @@ namespace MTFAnalysis
             }
         }
 
-        public static void MyMTFAnalysis()
+        /// <summary>
+        /// Finds the group boundaries and usable regions. Returns 0, or -1 when the search fails
+        /// partway and the boundaries and flags are incomplete.
+        /// </summary>
+        public static int MyMTFAnalysis()
         {
             // Holds at most 32 crossing positions or gaps; a group with more crossings than that
-            // throws and ends the whole analysis through the catch.
+            // throws and ends the whole analysis through the catch, which returns -1.
             double[] temp = new double[32];
             
              try
@@ -350,15 +354,17 @@ namespace MTFAnalysis
              catch(Exception message)
              {
                  string error = message.Message;
+                 return -1;
              }
-
+            return 0;
         }
 
         /// <summary>
         /// Recomputes the usable regions from boundaries already in pbaseline_pos, for example
-        /// after they have been moved. It does not search for new boundaries.
+        /// after they have been moved. It does not search for new boundaries. Returns 0, or -1
+        /// when a boundary lies beyond the data or another error stops it partway.
         /// </summary>
-        public static void MyMTFAnalysis_Pos()
+        public static int MyMTFAnalysis_Pos()
         {
             double[] temp = new double[32];
 
@@ -515,8 +521,9 @@ namespace MTFAnalysis
             catch (Exception message)
             {
                 string error = message.Message;
+                return -1;
             }
-
+            return 0;
         }
 
         /// <summary>
@@ -674,7 +681,7 @@ namespace MTFAnalysis
                                 // Drops two samples at each end of the list to cut edge values;
                                 // needs more than 10 to do so.
                                 e=e-4;
-                                for(j=0;j<e-4;j++)
+                                for(j=0;j<e;j++)
                                 {
                                     smax[j] = smax[j + 2];
                                 }
@@ -684,7 +691,7 @@ namespace MTFAnalysis
                             if(g>10)
                             {
                                 g -= 4;
-                                for(j=0;j<g-4;j++)
+                                for(j=0;j<g;j++)
                                 {
                                     tmin[j] = tmin[j + 2];
                                 }
@@ -709,39 +716,41 @@ namespace MTFAnalysis
                         n1max = 0; n2max = 0;
                     }
                 }
-                for (i = 0; i < clsCommon.relative_relativemaximum.Length; i++)
-                {
-                    if (clsCommon.relative_relativemaximum[i] == minus)
-                    {
-                        clsCommon.relative_relativemaximum[i] = 0;
-                    }
-                }
-                for (i = 0; i < clsCommon.relative_relativeminimum.Length; i++)
-                {
-                    if (clsCommon.relative_relativeminimum[i] == minus)
-                    {
-                        clsCommon.relative_relativeminimum[i] = 0;
-                    }
-                }
-                smax = null; tmin = null;
-                // Bar extremes are taken from this run only when they have not been set up by
-                // other means.
-                if (!clsCommon.Bar_SetupmaxminFlag)
-                {
-                    Array.Resize(ref clsCommon.Bar_relativemaximum, baseline);
-                    Array.Resize(ref clsCommon.Bar_relativeminimum, baseline);
-                    Array.Clear(clsCommon.Bar_relativemaximum, 0, clsCommon.Bar_relativemaximum.Length);
-                    Array.Clear(clsCommon.Bar_relativeminimum, 0, clsCommon.Bar_relativeminimum.Length);
-                    for(i=0;i<baseline-1;i++)
-                    {
-                        clsCommon.Bar_relativemaximum[i] = clsCommon.relative_relativemaximum[i];
-                        clsCommon.Bar_relativeminimum[i] = clsCommon.relative_relativeminimum[i];
-                    }
-                }
             }
             catch (Exception message)
             {
                 string error = message.Message;
+                // The group that failed and those after it keep -9999, reset to 0 below.
+                minus = -9999;
+            }
+            for (i = 0; i < clsCommon.relative_relativemaximum.Length; i++)
+            {
+                if (clsCommon.relative_relativemaximum[i] == minus)
+                {
+                    clsCommon.relative_relativemaximum[i] = 0;
+                }
+            }
+            for (i = 0; i < clsCommon.relative_relativeminimum.Length; i++)
+            {
+                if (clsCommon.relative_relativeminimum[i] == minus)
+                {
+                    clsCommon.relative_relativeminimum[i] = 0;
+                }
+            }
+            smax = null; tmin = null;
+            // Bar extremes are taken from this run only when they have not been set up by
+            // other means.
+            if (!clsCommon.Bar_SetupmaxminFlag)
+            {
+                Array.Resize(ref clsCommon.Bar_relativemaximum, baseline);
+                Array.Resize(ref clsCommon.Bar_relativeminimum, baseline);
+                Array.Clear(clsCommon.Bar_relativemaximum, 0, clsCommon.Bar_relativemaximum.Length);
+                Array.Clear(clsCommon.Bar_relativeminimum, 0, clsCommon.Bar_relativeminimum.Length);
+                for(i=0;i<baseline-1;i++)
+                {
+                    clsCommon.Bar_relativemaximum[i] = clsCommon.relative_relativemaximum[i];
+                    clsCommon.Bar_relativeminimum[i] = clsCommon.relative_relativeminimum[i];
+                }
             }
         }
 
@@ -786,17 +795,16 @@ namespace MTFAnalysis
             int i;
             for (i = 0; i < elementcount; i++)
             {
-                if (pcontrast[i] != 0 )
+                if (pcontrast[i] != 0 && pcontrast[0] != 0)
                 {
                     // MTF relative to group 0, the lowest frequency. Example: contrast 0.25 over
-                    // 0.5 gives 0.5. A zero in group 0 is skipped there, so pmtf[0] is left as it
-                    // was.
+                    // 0.5 gives 0.5.
                     pmtf[i] = (pcontrast[i] / pcontrast[0]);
                 }
                 else
                 {
-                    // A group with no contrast is marked unusable so it drops out of later
-                    // results.
+                    // A group with no contrast, or every group when group 0 has none to divide
+                    // by, is marked unusable so it drops out of later results.
                     clsCommon.wavedata_flag[i] = 0;
                 }
             }

@@ -171,8 +171,7 @@ namespace MTFAnalysis
             if (nRet == -9000) nRet = clsDataFile.Get_File_Data_TAB(aFileName);
             if (nRet < 0) return nRet;
 
-            Analysis_Data(true);
-            return 0;
+            return Analysis_Data(true);
         }
 
         private void btnOpenImage_Click(object sender, EventArgs e)
@@ -221,8 +220,7 @@ namespace MTFAnalysis
             int nRet = clsDataFile.Get_File_ImageJData();
             if (nRet < 0) return nRet;
 
-            Analysis_Data(true);
-            return 0;
+            return Analysis_Data(true);
         }
 
         //--------------------------------------
@@ -231,8 +229,9 @@ namespace MTFAnalysis
         /// <summary>
         /// 波形を分離してコントラスト、SWRF、MTFを求め、グラフと結果を表示する
         /// aSplit が false の時は波形分離設定で決めた位置のまま再計算する
+        /// 波形の分離に失敗した時はメッセージを出して -1 を返す
         /// </summary>
-        public void Analysis_Data(bool aSplit)
+        public int Analysis_Data(bool aSplit)
         {
             clsBenchmark.Start();
             if (aSplit)
@@ -243,7 +242,11 @@ namespace MTFAnalysis
                 Array.Clear(clsCommon.wavedata_start, 0, clsCommon.baseline);
                 Array.Clear(clsCommon.wavedata_end, 0, clsCommon.baseline);
                 Array.Clear(clsCommon.wavedata_flag, 0, clsCommon.baseline);
-                clsMySystem.MyMTFAnalysis();
+                if (clsMySystem.MyMTFAnalysis() < 0)
+                {
+                    MessageBox.Show("波形の分離に失敗しました。", "解析確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return -1;
+                }
             }
             Array.Clear(clsCommon.pcontrast, 0, clsCommon.baseline);
             Array.Clear(clsCommon.pswrf, 0, clsCommon.baseline);
@@ -260,6 +263,7 @@ namespace MTFAnalysis
 
             clsGraph.Put_XY_Data1(PlotSurface2D1, clsCommon.gMain_GraphType);
             Put_Result_Data();
+            return 0;
         }
 
         /// <summary>

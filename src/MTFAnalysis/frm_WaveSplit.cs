@@ -51,7 +51,7 @@ namespace MTFAnalysis
             gDataGridView6_Row = 0;
             gDataGridView6_Column = 1;
             //
-            gPosXValue = 0;
+            gPosXValue = clsCommon.gDataX[clsCommon.pCopybaseline_pos[gPositionNumber]];
             Reset_PosLine(gPositionNumber, gPosXValue);
             //
             gPositionNumber = gDataGridView6_Row;
@@ -111,7 +111,11 @@ namespace MTFAnalysis
 
 
                 //再計算する-----------------------------
-                clsMySystem.MyMTFAnalysis_Pos();
+                if (clsMySystem.MyMTFAnalysis_Pos() < 0)
+                {
+                    MessageBox.Show("波形分離設定に誤りがあります。", "設定確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
                 clsCommon.gForm_OkCancelFlag = true;
                 clsCommon.WaveSplit_SetupFlag = true;
                 clsCommon.gFormWaveSplit_OkCancelFlag = true;
@@ -140,7 +144,8 @@ namespace MTFAnalysis
 
         /// <summary>
         /// A click moves the selected row's line only when three things hold: the click is strictly
-        /// between the neighbouring rows' lines (gStartXValue and gEndXValue), the row is checked,
+        /// between the neighbouring rows' lines (gStartXValue and gEndXValue, the first and last
+        /// samples for the first and last rows), the row is checked,
         /// and a row click has armed gPosLineFlag. A right click disarms it.
         /// </summary>
         private void PlotSurface2D1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -594,13 +599,17 @@ namespace MTFAnalysis
                     rr1 = 0;
 
                 Int32 rr2 = Int32.Parse(DataGridView6[3, rr1].Value.ToString());
+                //最初の行は先頭のサンプルまで動かせる
+                if (gDataGridView6_Row < 1)
+                    rr2 = 0;
                 gStartXValue = clsCommon.gDataX[rr2];
                 //
                 int rr3 = gDataGridView6_Row + 1;
                 if (rr3 >= clsCommon.baseline - 1)
                     rr3 = clsCommon.baseline - 1;
                 int rr4 = Int32.Parse(DataGridView6[3, rr3].Value.ToString());
-                if (rr4 < 1)
+                //最後の行は最後のサンプルまで動かせる
+                if (rr4 < 1 || rr3 == gDataGridView6_Row)
                     rr4 = clsCommon.gLineCount - 1;
                 gEndXValue = clsCommon.gDataX[rr4];
 
@@ -1028,8 +1037,8 @@ namespace MTFAnalysis
             {
                 // Reads the file as Shift_JIS and fills existing grid rows in file order. Extra
                 // lines or lines with fewer than four fields throw and abort the load partway.
-                // Only the grid is changed, so the plot below still shows the previous positions
-                // until Get_BaseLine_Data copies the grid into clsCommon.
+                // Get_BaseLine_Data then copies the grid into clsCommon, so the plot below shows
+                // the loaded positions.
                 enc = System.Text.Encoding.GetEncoding("shift_jis");
                 lines = System.IO.File.ReadAllLines(fpath, enc);
                 L = 0;
@@ -1053,6 +1062,7 @@ namespace MTFAnalysis
 
                 //-----------------------
                 //グラフを更新する
+                Get_BaseLine_Data();
                 Put_BaseLine_Data1(PlotSurface2D1);
 
                 PlotSurface2D1.Update();

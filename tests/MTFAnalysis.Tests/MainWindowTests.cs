@@ -138,6 +138,32 @@ namespace MTFAnalysis.Tests
             Assert.Equal(clsCommon.SWRF_DATA_ADDCNT, clsCommon.MTF_MARK_ADDCNT);
         }
 
+        [Fact]
+        public void AReferenceBlockOverFiveHundredSamplesStaysUsable()
+        {
+            double[] chart = TestEnv.Chart(520, new[] { 8, 7, 6 }, new double[] { 100, 95, 88 }, 11);
+            string path = TestEnv.WriteFile("longref.csv", chart.Select((v, i) => i + "," + v));
+
+            Assert.Equal(0, form.Open_Data_File(path, 1));
+
+            Assert.Equal(1, clsCommon.wavedata_flag[0]);
+            AssertSwrf(SampleSwrf.Take(3).ToArray(), clsCommon.SWRF_DATA_X, clsCommon.SWRF_DATA_Y, clsCommon.SWRF_DATA_CNT);
+        }
+
+        [Fact]
+        public void ASplitThatFailsIsReported()
+        {
+            // a group of 20 cycles has more crossings than the split can hold
+            double[] chart = TestEnv.Chart(50, new[] { 5 }, new double[] { 100 }, 41);
+            string path = TestEnv.WriteFile("cycles.csv", chart.Select((v, i) => i + "," + v));
+            int shown = 0;
+
+            TestEnv.Drive(f => { if (!TestEnv.IsMessageBox(f)) return false; shown++; f.Close(); return true; });
+            Assert.Equal(-1, form.Open_Data_File(path, 1));
+
+            Assert.Equal(1, shown);
+        }
+
         static Button ButtonOf(Form f, string aButton)
         {
             return (Button)f.GetType().GetField(aButton, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -174,17 +200,15 @@ namespace MTFAnalysis.Tests
             AssertSwrf(SampleSwrf.Take(9).ToArray(), clsCommon.SWRF_DATA_X, clsCommon.SWRF_DATA_Y, clsCommon.SWRF_DATA_CNT);
         }
 
-        [Fact]
-        public void WaveSplitRefusesALastPositionBeforeThePreviousOne()
+        // in the dialog, aEdit changes the grid and OK is pressed; the messages that refuse it
+        // are counted and closed, then Cancel is pressed
+        int RefuseInWaveSplit(Action<DataGridView> aEdit)
         {
-            form.Open_Data_File(TestEnv.SamplePath, 1);
             int shown = 0;
-
             TestEnv.Drive(f =>
             {
                 if (!(f is frm_WaveSplit)) return false;
-                var grid = ((frm_WaveSplit)f).DataGridView6;
-                grid[3, 12].Value = (int.Parse(grid[3, 11].Value.ToString()) - 5).ToString();
+                aEdit(((frm_WaveSplit)f).DataGridView6);
                 ClickLater(f, "button4");
                 return true;
             }, f =>
@@ -200,9 +224,99 @@ namespace MTFAnalysis.Tests
                 return true;
             });
             Click(form, "btnWaveSplit");
+            return shown;
+        }
 
-            Assert.Equal(1, shown);
+        [Fact]
+        public void WaveSplitRefusesBadPositions()
+        {
+            form.Open_Data_File(TestEnv.SamplePath, 1);
+
+            // the last position before the previous one
+            Assert.Equal(1, RefuseInWaveSplit(g => g[3, 12].Value = (int.Parse(g[3, 11].Value.ToString()) - 5).ToString()));
             Assert.False(clsCommon.gFormWaveSplit_OkCancelFlag);
+
+            // the last position beyond the data
+            Assert.Equal(1, RefuseInWaveSplit(g => g[3, 12].Value = "5000"));
+            Assert.False(clsCommon.gFormWaveSplit_OkCancelFlag);
+        }
+
+        static object CallPrivate(object aTarget, string aMethod, params object[] aArgs)
+        {
+            return aTarget.GetType().GetMethod(aMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aTarget, aArgs);
+        }
+
+        [Fact]
+        public void WaveSplitMovesTheLastLineRight()
+        {
+            form.Open_Data_File(TestEnv.SamplePath, 1);
+            int before = clsCommon.pbaseline_pos[12], after = 0;
+
+            // row 13 is clicked, then the graph 20 samples right of its line
+            TestEnv.Drive(f =>
+            {
+                var w = f as frm_WaveSplit;
+                if (w == null || w.PlotSurface2D1.PhysicalXAxis1Cache == null) return false;
+                CallPrivate(w, "DataGridView6_CellClick", w.DataGridView6, new DataGridViewCellEventArgs(3, 12));
+                int x = (int)Math.Round(w.PlotSurface2D1.PhysicalXAxis1Cache.WorldToPhysical(clsCommon.gDataX[before + 20]));
+                CallPrivate(w, "PlotSurface2D1_MouseUp", w.PlotSurface2D1, new MouseEventArgs(MouseButtons.Left, 1, x, 100, 0));
+                after = int.Parse(w.DataGridView6[3, 12].Value.ToString());
+                ClickLater(f, "button2");
+                return true;
+            });
+            Click(form, "btnWaveSplit");
+
+            Assert.InRange(after, before + 18, before + 22);
+        }
+
+        [Fact]
+        public void WaveSplitDrawsTheLoadedSettings()
+        {
+            form.Open_Data_File(TestEnv.SamplePath, 1);
+            // the sample's positions with row 7 moved 30 samples left
+            int[] pos = (int[])clsCommon.pbaseline_pos.Clone();
+            pos[6] -= 30;
+            string path = TestEnv.WriteFile("moved.sprm", pos.Select((p, i) => "1," + (i + 1) + ",-," + p));
+            double drawn = 0;
+
+            TestEnv.Drive(f =>
+            {
+                if (!(f is frm_WaveSplit)) return false;
+                ClickLater(f, "button3");
+                return true;
+            }, f =>
+            {
+                // the file dialog: its name box and its Open button
+                var name = AllControls(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".sprm"));
+                if (name == null) return false;
+                name.Text = path;
+                AllControls(f).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                return true;
+            }, f =>
+            {
+                if (!TestEnv.IsMessageBox(f)) return false;
+                f.Close();
+                return true;
+            }, f =>
+            {
+                if (!(f is frm_WaveSplit)) return false;
+                drawn = ((frm_WaveSplit)f).PlotSurface2D1.Inner.Drawables.OfType<InsPlot2D.VerticalLine>()
+                    .First(l => l.Label == "ベースライン6").AbscissaValue;
+                ClickLater(f, "button2");
+                return true;
+            });
+            Click(form, "btnWaveSplit");
+
+            Assert.Equal(clsCommon.gDataX[pos[6]], drawn);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control aParent)
+        {
+            foreach (Control c in aParent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
         }
 
         [Fact]

@@ -40,16 +40,24 @@ namespace MTFAnalysis.Tests
         /// </summary>
         public static double[] Profile(double aScale)
         {
-            int[] hp = { 8, 7, 6, 6, 5, 5, 4, 4, 3, 3, 3, 2 };
             int[] amp = { 100, 95, 88, 80, 72, 64, 56, 48, 40, 32, 26, 20 };
+            return Chart(50, new[] { 8, 7, 6, 6, 5, 5, 4, 4, 3, 3, 3, 2 }, amp.Select(a => a * aScale).ToArray(), 11);
+        }
+
+        /// <summary>
+        /// A bar chart profile: a reference block 220/20 of aRefLength samples, then one group a
+        /// half period in aHalfPeriods, of aBars half periods around 120 with amplitude aAmps.
+        /// </summary>
+        public static double[] Chart(int aRefLength, int[] aHalfPeriods, double[] aAmps, int aBars)
+        {
             var y = new List<double>();
             y.AddRange(Enumerable.Repeat(20.0, 20));
-            y.AddRange(Enumerable.Repeat(220.0, 50));
+            y.AddRange(Enumerable.Repeat(220.0, aRefLength));
             y.AddRange(Enumerable.Repeat(20.0, 20));
-            for (int g = 0; g < hp.Length; g++)
+            for (int g = 0; g < aHalfPeriods.Length; g++)
             {
-                for (int k = 0; k < 11; k++)
-                    y.AddRange(Enumerable.Repeat(120 + (k % 2 == 0 ? 1 : -1) * amp[g] * aScale, hp[g]));
+                for (int k = 0; k < aBars; k++)
+                    y.AddRange(Enumerable.Repeat(120 + (k % 2 == 0 ? 1 : -1) * aAmps[g], aHalfPeriods[g]));
                 y.AddRange(Enumerable.Repeat(20.0, 20));
             }
             y.AddRange(Enumerable.Repeat(220.0, 30));
