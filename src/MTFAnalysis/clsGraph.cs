@@ -190,7 +190,7 @@ namespace MTFAnalysis
                     VerticalLine Line_SideOut = new
                       VerticalLine(Offset, new Pen(Color.White, (float)(0)));
                     Line_SideOut.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-                    Line_SideOut.Label = "右限値";
+                    Line_SideOut.Label = "左限値";
                     Line_SideOut.LengthScale = (float)(1);
                     Line_SideOut.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_SideOut);
@@ -199,7 +199,7 @@ namespace MTFAnalysis
                     VerticalLine Line_SideIn = new
                       VerticalLine(Offset, new Pen(Color.White, (float)(0)));
                     Line_SideIn.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-                    Line_SideIn.Label = "左限値";
+                    Line_SideIn.Label = "右限値";
                     Line_SideIn.LengthScale = (float)(1);
                     Line_SideIn.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_SideIn);

@@ -5,7 +5,7 @@
  * a matching read method that share the same section and key constants, so a value written by one
  * is found by the other. All values pass as strings and are trimmed on both sides, and nothing
  * here parses or checks them. Every method returns 0 on success, or -1 after showing a warning box
- * when an exception is raised.
+ * when an exception is raised or a write fails.
  */
 using System;
 using System.Text;
@@ -97,8 +97,8 @@ namespace MTFAnalysis
                                              string aSaveMtfGraphDir,
                                              string aSaveSwrfDir)
         {
-            // Ret holds each call's return value, but status below depends only on whether an
-            // exception occurred, so a zero from the API still gives a status of 0.
+            // Ret holds each call's return value; a zero from the last call, as when the file
+            // cannot be written, is raised as an exception so that status becomes -1.
             uint Ret=0;
             int status;
 
@@ -113,6 +113,8 @@ namespace MTFAnalysis
                 Ret = WritePrivateProfileString(DESEC_SDF, DESEC_KEY_SAVE_WAVEGRAPHDIR, aSaveWaveGraphDir.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_SDF, DESEC_KEY_SAVE_MTFGRAPHDIR, aSaveMtfGraphDir.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_SDF, DESEC_KEY_SAVE_SWRFDIR, aSaveSwrfDir.Trim(), aFilePath);
+                // A failed write (a read-only file or folder) is reported as an error below.
+                if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
             catch (Exception ex)  
@@ -154,6 +156,8 @@ namespace MTFAnalysis
                 Ret = WritePrivateProfileString(DESEC_DAT, DESEC_KEY_DLIGHTEXPTRANSB, aDLightExpTransB.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_DAT, DESEC_KEY_WINDOWSIZE, aWindowsize.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_DAT, DESEC_KEY_SIZEPARONE, asizeparone.Trim(), aFilePath);
+                // A failed write (a read-only file or folder) is reported as an error below.
+                if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
             catch (Exception ex)
@@ -198,6 +202,8 @@ namespace MTFAnalysis
                 Ret = WritePrivateProfileString(DESEC_PLOT, DESEC_KEY_LEGENDXOFFSET, aLegendXOffset.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_PLOT, DESEC_KEY_LEGENDYOFFSET, aLegendYOffset.Trim(), aFilePath);
                 Ret = WritePrivateProfileString(DESEC_PLOT, DESEC_KEY_LEGENDBORDERTYPE, aLegendBorderType.Trim(), aFilePath);
+                // A failed write (a read-only file or folder) is reported as an error below.
+                if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
             catch (Exception ex)
