@@ -10,7 +10,6 @@ namespace MTFAnalysis
 {
 	/// <summary>
 	/// 共通クラス
-	/// 論理、設計１−３
 	/// </summary>
 	public class clsCommon
 	{
@@ -345,7 +344,6 @@ namespace SirialNumbers
 
 	/// <summary>
 	/// Summary description for SerialProtect.
-	/// 論理、設計１−４
 	/// </summary>
 
 	public class SerialProtect

@@ -122,7 +122,7 @@ namespace MTFAnalysis
             this.label8 = new System.Windows.Forms.Label();
             this.txtLegendLabelAdd1 = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.z = new System.Windows.Forms.ComboBox();
+            this.cmbLegendBorderType = new System.Windows.Forms.ComboBox();
             this.zzzzzzz = new System.Windows.Forms.Label();
             this.numudLegendOffsetY = new System.Windows.Forms.NumericUpDown();
             this.label21 = new System.Windows.Forms.Label();
@@ -1193,7 +1193,7 @@ namespace MTFAnalysis
             this.groupBox3.Controls.Add(this.label8);
             this.groupBox3.Controls.Add(this.txtLegendLabelAdd1);
             this.groupBox3.Controls.Add(this.label1);
-            this.groupBox3.Controls.Add(this.z);
+            this.groupBox3.Controls.Add(this.cmbLegendBorderType);
             this.groupBox3.Controls.Add(this.zzzzzzz);
             this.groupBox3.Controls.Add(this.numudLegendOffsetY);
             this.groupBox3.Controls.Add(this.label21);
@@ -1286,15 +1286,15 @@ namespace MTFAnalysis
             this.label1.TabIndex = 38;
             this.label1.Text = "SWRF凡例：";
             // 
-            // z
+            // cmbLegendBorderType
             // 
-            this.z.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.z.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.z.FormattingEnabled = true;
-            this.z.Location = new System.Drawing.Point(111, 175);
-            this.z.Name = "z";
-            this.z.Size = new System.Drawing.Size(107, 20);
-            this.z.TabIndex = 37;
+            this.cmbLegendBorderType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLegendBorderType.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.cmbLegendBorderType.FormattingEnabled = true;
+            this.cmbLegendBorderType.Location = new System.Drawing.Point(111, 175);
+            this.cmbLegendBorderType.Name = "cmbLegendBorderType";
+            this.cmbLegendBorderType.Size = new System.Drawing.Size(107, 20);
+            this.cmbLegendBorderType.TabIndex = 37;
             // 
             // zzzzzzz
             // 
@@ -1647,7 +1647,7 @@ namespace MTFAnalysis
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.Label zzzzzzz;
-        private System.Windows.Forms.ComboBox z;
+        private System.Windows.Forms.ComboBox cmbLegendBorderType;
         private System.Windows.Forms.CheckBox chkViewLine2;
         private System.Windows.Forms.CheckBox chkViewLine1;
         private System.Windows.Forms.CheckBox chkViewMark2;

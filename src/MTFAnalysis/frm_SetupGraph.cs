@@ -194,17 +194,17 @@ namespace MTFAnalysis
 
             // The three strings added here must match the ones compared in button1_Click exactly.
             // Otherwise saving falls through to BorderType.None.
-            this.z.Items.Clear();
-            this.z.Items.Add("枠なし");
-            this.z.Items.Add("実線");
-            this.z.Items.Add("実線影付き");
+            this.cmbLegendBorderType.Items.Clear();
+            this.cmbLegendBorderType.Items.Add("枠なし");
+            this.cmbLegendBorderType.Items.Add("実線");
+            this.cmbLegendBorderType.Items.Add("実線影付き");
 
             // Border types other than None, Line and Shadow show as "枠なし" and are saved back as
             // None.
-            if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.None) this.z.Text = ("枠なし");
-            else if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.Line) this.z.Text = ("実線");
-            else if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.Shadow) this.z.Text = ("実線影付き");
-            else this.z.Text = ("枠なし");
+            if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.None) this.cmbLegendBorderType.Text = ("枠なし");
+            else if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.Line) this.cmbLegendBorderType.Text = ("実線");
+            else if (clsCommon.GraphContrast_LegendBorderType == InsPlot2D.LegendBase.BorderType.Shadow) this.cmbLegendBorderType.Text = ("実線影付き");
+            else this.cmbLegendBorderType.Text = ("枠なし");
 
             // The offsets must lie between -200 and 200, or Value throws. On save (int) truncates
             // toward zero, so values stay whole numbers.
@@ -487,9 +487,9 @@ namespace MTFAnalysis
             clsCommon.GraphContrast_LegendLabelAdd1 = this.txtLegendLabelAdd1.Text.Trim();
             clsCommon.GraphContrast_LegendLabelAdd2 = this.txtLegendLabelAdd2.Text.Trim();
 
-            if (this.z.Text.Trim() == "枠なし") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.None;
-            else if (this.z.Text.Trim() == "実線") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.Line;
-            else if (this.z.Text.Trim() == "実線影付き") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.Shadow;
+            if (this.cmbLegendBorderType.Text.Trim() == "枠なし") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.None;
+            else if (this.cmbLegendBorderType.Text.Trim() == "実線") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.Line;
+            else if (this.cmbLegendBorderType.Text.Trim() == "実線影付き") clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.Shadow;
             else clsCommon.GraphContrast_LegendBorderType = InsPlot2D.LegendBase.BorderType.None;
 
             // The legend offsets are stored as int; for example, -12 stays -12.
