@@ -40,7 +40,7 @@ namespace MTFAnalysis
 		public static double[] sc_a1;
 		public static double[] sc_a2;
 		public static double[] sc_a3;
-		public static double[] coltman_confficient;
+		public static double[] coltman_coefficient;
 		public static double[] ContrastX1;
 		public static double[] ContrastY1;
 		public static double[] ContrastMarkX1;

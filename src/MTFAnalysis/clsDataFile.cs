@@ -336,7 +336,7 @@ namespace MTFAnalysis
 		/// <summary>
 		/// With LOAD_COLTCOEFF_DATA_FLAG set, reads one coefficient per line from field 1 of the
 		/// file; otherwise fills a fixed built-in table. Either way termcount ends equal to the
-		/// length of coltman_confficient.
+		/// length of coltman_coefficient.
 		/// </summary>
 		public static int Load_ColtCoeff_Data(string aInputFilePath)
 		{
@@ -351,14 +351,14 @@ namespace MTFAnalysis
 					// fails on array[1], shows the message and returns -1 with the array only
 					// partly filled.
 					clsCommon.termcount = array2.Length;
-					System.Array.Resize<double>(ref clsCommon.coltman_confficient, clsCommon.termcount);
+					System.Array.Resize<double>(ref clsCommon.coltman_coefficient, clsCommon.termcount);
 					for (int i = 0; i < clsCommon.termcount; i++)
 					{
 						array = array2[i].Split(new char[]
 						{
 							','
 						});
-						clsCommon.coltman_confficient[i] = double.Parse(array[1].Trim());
+						clsCommon.coltman_coefficient[i] = double.Parse(array[1].Trim());
 						System.Windows.Forms.Application.DoEvents();
 					}
 					array2 = null;
@@ -376,32 +376,32 @@ namespace MTFAnalysis
 			{
 				// Built-in table of 25 signed integer values, used when the file is not read.
 				clsCommon.termcount = 25;
-				System.Array.Resize<double>(ref clsCommon.coltman_confficient, clsCommon.termcount);
-				clsCommon.coltman_confficient[0] = 1;
-				clsCommon.coltman_confficient[1] = 3;
-				clsCommon.coltman_confficient[2] = -5;
-				clsCommon.coltman_confficient[3] = 7;
-				clsCommon.coltman_confficient[4] = 11;
-				clsCommon.coltman_confficient[5] = -13;
-				clsCommon.coltman_confficient[6] = -15;
-				clsCommon.coltman_confficient[7] = -17;
-				clsCommon.coltman_confficient[8] = 19;
-				clsCommon.coltman_confficient[9] = 21;
-				clsCommon.coltman_confficient[10] = 23;
-				clsCommon.coltman_confficient[11] = -29;
-				clsCommon.coltman_confficient[12] = 31;
-				clsCommon.coltman_confficient[13] = 33;
-				clsCommon.coltman_confficient[14] = -35;
-				clsCommon.coltman_confficient[15] = -37;
-				clsCommon.coltman_confficient[16] = -39;
-				clsCommon.coltman_confficient[17] = -41;
-				clsCommon.coltman_confficient[18] = 43;
-				clsCommon.coltman_confficient[19] = 47;
-				clsCommon.coltman_confficient[20] = -51;
-				clsCommon.coltman_confficient[21] = -53;
-				clsCommon.coltman_confficient[22] = -55;
-				clsCommon.coltman_confficient[23] = 57;
-				clsCommon.coltman_confficient[24] = 59;
+				System.Array.Resize<double>(ref clsCommon.coltman_coefficient, clsCommon.termcount);
+				clsCommon.coltman_coefficient[0] = 1;
+				clsCommon.coltman_coefficient[1] = 3;
+				clsCommon.coltman_coefficient[2] = -5;
+				clsCommon.coltman_coefficient[3] = 7;
+				clsCommon.coltman_coefficient[4] = 11;
+				clsCommon.coltman_coefficient[5] = -13;
+				clsCommon.coltman_coefficient[6] = -15;
+				clsCommon.coltman_coefficient[7] = -17;
+				clsCommon.coltman_coefficient[8] = 19;
+				clsCommon.coltman_coefficient[9] = 21;
+				clsCommon.coltman_coefficient[10] = 23;
+				clsCommon.coltman_coefficient[11] = -29;
+				clsCommon.coltman_coefficient[12] = 31;
+				clsCommon.coltman_coefficient[13] = 33;
+				clsCommon.coltman_coefficient[14] = -35;
+				clsCommon.coltman_coefficient[15] = -37;
+				clsCommon.coltman_coefficient[16] = -39;
+				clsCommon.coltman_coefficient[17] = -41;
+				clsCommon.coltman_coefficient[18] = 43;
+				clsCommon.coltman_coefficient[19] = 47;
+				clsCommon.coltman_coefficient[20] = -51;
+				clsCommon.coltman_coefficient[21] = -53;
+				clsCommon.coltman_coefficient[22] = -55;
+				clsCommon.coltman_coefficient[23] = 57;
+				clsCommon.coltman_coefficient[24] = 59;
 			}
 			catch (System.Exception ex2)
 			{

@@ -11,7 +11,7 @@ namespace MTFAnalysis
             return nRet;
         }
 
-        public static int CalculateExponentialInterpolatingConfficient(double a, double b, double fa, double fb,
+        public static int CalculateExponentialInterpolatingCoefficient(double a, double b, double fa, double fb,
                                                 ref double alpha, ref double beta)
         {
 
@@ -29,7 +29,7 @@ namespace MTFAnalysis
         public static double MyCalculateAve(double[] data, int element_number)
         {
             int ni;
-            double toatl = (double)0;
+            double total = 0;
             double ave;
             // Returns -1 on empty or null input, so a caller cannot tell this apart from a real
             // average of -1. Only the first element_number entries are read, which must not exceed
@@ -39,10 +39,10 @@ namespace MTFAnalysis
          
             for (ni = 0; ni < element_number; ni++)
             {
-                toatl += data[ni];
+                total += data[ni];
             }
             // Example: data {2, 4, 6} with element_number 3 gives 12 / 3 = 4.
-            ave = toatl / element_number;
+            ave = total / element_number;
 
             return ave;
         }
@@ -50,7 +50,7 @@ namespace MTFAnalysis
         public static double MyCalculateVar(double[] data, int element_number)
         {
             int ni;
-            double toatl = (double)0;
+            double total = 0;
             double ave,var;
             // Returns -1 for empty or null input; callers that compare the result to a small
             // threshold will read -1 as "below".
@@ -60,11 +60,11 @@ namespace MTFAnalysis
 
             for (ni = 0; ni < element_number; ni++)
             {
-                toatl += (data[ni]-ave)*(data[ni] - ave);
+                total += (data[ni]-ave)*(data[ni] - ave);
             }
             // Population variance, dividing by n rather than n-1. Example: {1, 3} has mean 2 and
             // variance (1+1)/2 = 1.
-            var = toatl / element_number;
+            var = total / element_number;
     
             return var;
         }
@@ -530,13 +530,13 @@ namespace MTFAnalysis
         /// For each usable group, averages the bar peaks into relative_relativemaximum and the
         /// troughs into relative_relativeminimum. Unusable groups are left at 0.
         /// </summary>
-        public static  void CalculateRerativeAverage(int baseline)
+        public static  void CalculateRelativeAverage(int baseline)
         {
             int i, j, k, l, nstatus,max_count;
             int n1max = 0, n2max = 0;
             int status = 0;
             int finish_max = 0;
-            double averveage_data,minus=-9999;
+            double average_data,minus=-9999;
             double force_val=0;//强制数据
 
             nstatus = 0;
@@ -579,7 +579,7 @@ namespace MTFAnalysis
                             tempdata[k] = clsCommon.gDataY[j];
                         }
                         //防止变形，对数据进行处理
-                        averveage_data = clsMySystem.MyCalculateAve(tempdata, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
+                        average_data = clsMySystem.MyCalculateAve(tempdata, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
 
                         // Splits the region into runs above and below its mean. k counts the runs,
                         // so with an upward start run k=1 is peak 0, k=2 is trough 0, k=3 is peak
@@ -588,9 +588,9 @@ namespace MTFAnalysis
                         {
 
                             //状态判断
-                            if (tempdata[l] < averveage_data)
+                            if (tempdata[l] < average_data)
                                 status = -1;
-                            else if (tempdata[l] >= averveage_data)
+                            else if (tempdata[l] >= average_data)
                                 status = 1;
                             if (status != nstatus)
                             {
@@ -664,12 +664,12 @@ namespace MTFAnalysis
                             //读取合法的数据
                             for(j=0,e=0,g=0;j<l;j++)
                             {
-                                if(tempdata[j]>(averveage_data-r_max)*0.08+r_max)
+                                if(tempdata[j]>(average_data-r_max)*0.08+r_max)
                                 {
                                     smax[e] = tempdata[j];
                                     e++;
                                 }
-                                if(tempdata[j]<(averveage_data-r_min)*0.08+r_min)
+                                if(tempdata[j]<(average_data-r_min)*0.08+r_min)
                                 {
                                     tmin[g] = tempdata[j];
                                     g++;
@@ -834,7 +834,7 @@ namespace MTFAnalysis
                 }
             }
             if (n > 1)
-                CalculateExponentialInterpolatingConfficient(fx[n - 2], fx[n - 1], sy[n - 2], sy[n - 1], ref alpha, ref beta);
+                CalculateExponentialInterpolatingCoefficient(fx[n - 2], fx[n - 1], sy[n - 2], sy[n - 1], ref alpha, ref beta);
             if (n < 2 || double.IsNaN(alpha) || double.IsInfinity(alpha) || double.IsNaN(beta) || double.IsInfinity(beta))
             {
                 alpha = 0;
@@ -848,8 +848,8 @@ namespace MTFAnalysis
                     double total = 0;
                     for (k = 0; k < clsCommon.termcount; k++)
                     {
-                        double c = Math.Abs(clsCommon.coltman_confficient[k]);
-                        total += Math.Sign(clsCommon.coltman_confficient[k]) * InterpolateSWRF(fx, sy, n, c * f, alpha, beta) / c;
+                        double c = Math.Abs(clsCommon.coltman_coefficient[k]);
+                        total += Math.Sign(clsCommon.coltman_coefficient[k]) * InterpolateSWRF(fx, sy, n, c * f, alpha, beta) / c;
                     }
                     pmtf[i] = Math.PI / 4 * total;
                 }

@@ -252,7 +252,7 @@ namespace MTFAnalysis
             Array.Clear(clsCommon.pswrf, 0, clsCommon.baseline);
             Array.Clear(clsCommon.pmtf, 0, clsCommon.baseline);
 
-            clsMySystem.CalculateRerativeAverage(clsCommon.baseline);
+            clsMySystem.CalculateRelativeAverage(clsCommon.baseline);
             if (clsCommon.Digital_ConvertFlag)
                 clsMySystem.Digital_LightExposureTransformation(clsCommon.baseline, clsCommon.a, clsCommon.b);
             clsMySystem.CalculateContrast(ref clsCommon.pcontrast, clsCommon.baseline);

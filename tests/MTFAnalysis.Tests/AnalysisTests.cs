@@ -25,7 +25,7 @@ namespace MTFAnalysis.Tests
             clsCommon.wavedata_start = new[] { 1, 100, 190, 0 };
             clsCommon.wavedata_end = new[] { 89, 100, 280, 0 };
             clsCommon.Bar_SetupmaxminFlag = false;
-            clsMySystem.CalculateRerativeAverage(4);
+            clsMySystem.CalculateRelativeAverage(4);
             Assert.Equal(220, clsCommon.relative_relativemaximum[0]);
             Assert.Equal(new double[] { 0, 0, 0 }, new[] { clsCommon.relative_relativemaximum[1], clsCommon.relative_relativemaximum[2], clsCommon.relative_relativeminimum[2] });
             Assert.Equal(clsCommon.relative_relativemaximum, clsCommon.Bar_relativemaximum);

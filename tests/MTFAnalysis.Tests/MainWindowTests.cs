@@ -59,7 +59,7 @@ namespace MTFAnalysis.Tests
             // usable groups 1..3 at 1, 2, 4 cycles/mm; first three terms 1, 3, -5
             clsCommon.wavedata_flag = new[] { 1, 1, 1, 1, 0 };
             clsCommon.spatialfrequency = new[] { 1.0, 2.0, 4.0, 8.0 };
-            clsCommon.coltman_confficient = new[] { 1.0, 3.0, -5.0 };
+            clsCommon.coltman_coefficient = new[] { 1.0, 3.0, -5.0 };
             clsCommon.termcount = 3;
             double[] swrf = { 1, 1, 0.6, 0.2, 0 };
             double[] mtf = new double[5];
