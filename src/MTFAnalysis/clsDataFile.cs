@@ -43,18 +43,15 @@ namespace MTFAnalysis
 				{
 					clsCommon.DEF_DATA_FILE = openFileDialog.FileName.Trim();
 					clsCommon.gForm_OkCancelFlag = true;
-					int result = 0;
-					return result;
+					return 0;
 				}
 				clsCommon.gForm_OkCancelFlag = false;
 				return -1;
 			}
-			catch (System.Exception ex)
+			catch (System.Exception)
 			{
-				string text = ex.Message;
 				clsCommon.gForm_OkCancelFlag = false;
-				int result = -1;
-				return result;
+				return -1;
 			}
 		}
 
@@ -69,99 +66,83 @@ namespace MTFAnalysis
 			System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("shift_jis");
 			// The read sits outside the try, so a missing or unreadable file throws to the caller
 			// instead of returning -9999.
-			string[] array = System.IO.File.ReadAllLines(aFileName, encoding);
-			double num = 0;
-			double num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
+			string[] lines = System.IO.File.ReadAllLines(aFileName, encoding);
+			int count = 0;
 			try
 			{
-				num3 = 0;
 				// The first pass only counts and parses; an empty or non-numeric field, such as
 				// the one left by a trailing comma, throws here and reaches the catch before the
 				// shared arrays are resized.
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < lines.Length; i++)
 				{
-					if (array[i].Trim() != "")
+					if (lines[i].Trim() != "")
 					{
-						string text = array[i];
+						string line = lines[i];
 						// Tabs become commas so that tab, comma and mixed separators all split the
 						// same way.
-						text = text.Replace("\t", ",");
-						string[] array2 = text.Split(new char[]
+						line = line.Replace("\t", ",");
+						string[] fields = line.Split(',');
+						for (int j = 0; j < fields.Length; j++)
 						{
-							','
-						});
-						for (int j = 0; j < array2.Length; j++)
-						{
-							num = (double)num4;
-							num2 = double.Parse(array2[j]);
-							num4++;
-							num3++;
+							double.Parse(fields[j]);
+							count++;
 						}
 					}
 				}
 				// Resized to the exact count from the first pass and zeroed, so the second pass
-				// fills indices 0 to num3-1 with nothing left from a longer earlier load; both
-				// counters restart, so X also runs 0 to num3-1.
-				System.Array.Resize<double>(ref clsCommon.gDataX, num3);
-				System.Array.Resize<double>(ref clsCommon.gDataY, num3);
-				System.Array.Resize<double>(ref clsCommon.gCopyDataY, num3);
+				// fills indices 0 to count-1 with nothing left from a longer earlier load; the
+				// counter restarts, and X runs 0 to count-1 with it.
+				System.Array.Resize<double>(ref clsCommon.gDataX, count);
+				System.Array.Resize<double>(ref clsCommon.gDataY, count);
+				System.Array.Resize<double>(ref clsCommon.gCopyDataY, count);
 				System.Array.Clear(clsCommon.gDataX, 0, clsCommon.gDataX.Length);
 				System.Array.Clear(clsCommon.gDataY, 0, clsCommon.gDataY.Length);
 				System.Array.Clear(clsCommon.gCopyDataY, 0, clsCommon.gCopyDataY.Length);
-				num3 = 0;
-				num4 = 0;
-				for (int i = 0; i < array.Length; i++)
+				count = 0;
+				for (int i = 0; i < lines.Length; i++)
 				{
-					if (array[i].Trim() != "")
+					if (lines[i].Trim() != "")
 					{
-						string text = array[i];
-						text = text.Replace("\t", ",");
-						string[] array2 = text.Split(new char[]
+						string line = lines[i];
+						line = line.Replace("\t", ",");
+						string[] fields = line.Split(',');
+						for (int j = 0; j < fields.Length; j++)
 						{
-							','
-						});
-						for (int j = 0; j < array2.Length; j++)
-						{
-							clsCommon.gDataX[num3] = (double)num4;
-							clsCommon.gDataY[num3] = double.Parse(array2[j]);
-							num4++;
-							num3++;
+							clsCommon.gDataX[count] = count;
+							clsCommon.gDataY[count] = double.Parse(fields[j]);
+							count++;
 						}
 					}
 				}
-				clsCommon.gLineCount = num3;
-				// Thins to WINDOWSIZE points at indices i * num3 / WINDOWSIZE; with 2500 samples
+				clsCommon.gLineCount = count;
+				// Thins to WINDOWSIZE points at indices i * count / WINDOWSIZE; with 2500 samples
 				// and a window of 1000 that keeps 0, 2, 5, …, 2497, spanning the whole profile.
-				if (num3 > clsCommon.WINDOWSIZE)
+				if (count > clsCommon.WINDOWSIZE)
 				{
-					int num5 = clsCommon.WINDOWSIZE;
-					double[] array3 = new double[num5];
-					double[] array4 = new double[num5];
+					double[] thinX = new double[clsCommon.WINDOWSIZE];
+					double[] thinY = new double[clsCommon.WINDOWSIZE];
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
-					// Because i stays below WINDOWSIZE, i*num3/WINDOWSIZE stays below num3, so
+					// Because i stays below WINDOWSIZE, i*count/WINDOWSIZE stays below count, so
 					// every index read is in range.
-					for (int i = 0; i * num3 / clsCommon.WINDOWSIZE < num3 && i < num5; i++)
+					for (int i = 0; i * count / clsCommon.WINDOWSIZE < count && i < clsCommon.WINDOWSIZE; i++)
 					{
-						array3[i] = clsCommon.gDataX[i * num3 / clsCommon.WINDOWSIZE];
-						array4[i] = clsCommon.gDataY[i * num3 / clsCommon.WINDOWSIZE];
+						thinX[i] = clsCommon.gDataX[i * count / clsCommon.WINDOWSIZE];
+						thinY[i] = clsCommon.gDataY[i * count / clsCommon.WINDOWSIZE];
 						// Lets the form process pending messages while the loop runs.
 						System.Windows.Forms.Application.DoEvents();
 					}
-					clsCommon.gDataX = array3;
-					clsCommon.gDataY = array4;
+					clsCommon.gDataX = thinX;
+					clsCommon.gDataY = thinY;
 					// gCopyDataY and gDataY now refer to the same array object.
-					clsCommon.gCopyDataY = array4;
-					clsCommon.gLineCount = num5;
+					clsCommon.gCopyDataY = thinY;
+					clsCommon.gLineCount = clsCommon.WINDOWSIZE;
 				}
 				// Cleared only on success; the catch path leaves the flag as it was.
 				clsCommon.Bar_SetupmaxminFlag = false;
 			}
 			catch (System.Exception ex)
 			{
-				string text2 = ex.Message;
-				System.Windows.Forms.MessageBox.Show(text2, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				result = -9999;
 			}
 			return result;
@@ -175,104 +156,89 @@ namespace MTFAnalysis
 		{
 			int result = 0;
 			System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("shift_jis");
-			string[] array = System.IO.File.ReadAllLines(aFileName, encoding);
-			clsCommon.gLineCount = array.Length;
-			double num = 0;
-			double num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			num4 = 0;
+			string[] lines = System.IO.File.ReadAllLines(aFileName, encoding);
+			clsCommon.gLineCount = lines.Length;
+			int count = 0;
+			int firstLine = 0;
 			// Skips leading lines whose first two fields do not parse, such as column headers, and
-			// stops at the first line that does; num4 then indexes that first data line.
-			for (int i = num4; i < clsCommon.gLineCount; i++)
+			// stops at the first line that does; firstLine then indexes that first data line.
+			for (int i = firstLine; i < clsCommon.gLineCount; i++)
 			{
-				string[] array2 = array[i].Split(new char[]
-				{
-					','
-				});
+				string[] fields = lines[i].Split(',');
 				try
 				{
-					double num5 = double.Parse(array2[0]);
-					double num6 = double.Parse(array2[1]);
+					double.Parse(fields[0]);
+					double.Parse(fields[1]);
 					break;
 				}
-				catch (System.Exception ex)
+				catch (System.Exception)
 				{
-					string text = ex.Message;
-					num4++;
+					firstLine++;
 					continue;
 				}
 			}
 			// No parsable line at all, which includes an empty file, returns -9000 without
 			// touching the buffers.
-			if (num4 == array.Length)
+			if (firstLine == lines.Length)
 			{
 				result = -9000;
 				return result;
 			}
 			try
 			{
-				num3 = 0;
+				count = 0;
 				// After the first data line, blank lines are skipped but any other bad line
 				// throws, so a second header row gives -9999 instead of being skipped.
-				for (int i = num4; i < clsCommon.gLineCount; i++)
+				for (int i = firstLine; i < clsCommon.gLineCount; i++)
 				{
-					if (array[i].Trim() != "")
+					if (lines[i].Trim() != "")
 					{
-						string[] array2 = array[i].Split(new char[]
-						{
-							','
-						});
-						num = double.Parse(array2[0]);
-						num2 = double.Parse(array2[1]);
-						num3++;
+						string[] fields = lines[i].Split(',');
+						double.Parse(fields[0]);
+						double.Parse(fields[1]);
+						count++;
 					}
 				}
-				System.Array.Resize<double>(ref clsCommon.gDataX, num3);
-				System.Array.Resize<double>(ref clsCommon.gDataY, num3);
-				System.Array.Resize<double>(ref clsCommon.gCopyDataY, num3);
+				System.Array.Resize<double>(ref clsCommon.gDataX, count);
+				System.Array.Resize<double>(ref clsCommon.gDataY, count);
+				System.Array.Resize<double>(ref clsCommon.gCopyDataY, count);
 				System.Array.Clear(clsCommon.gDataX, 0, clsCommon.gDataX.Length);
 				System.Array.Clear(clsCommon.gDataY, 0, clsCommon.gDataY.Length);
 				System.Array.Clear(clsCommon.gCopyDataY, 0, clsCommon.gCopyDataY.Length);
-				num3 = 0;
-				for (int i = num4; i < clsCommon.gLineCount; i++)
+				count = 0;
+				for (int i = firstLine; i < clsCommon.gLineCount; i++)
 				{
-					if (array[i].Trim() != "")
+					if (lines[i].Trim() != "")
 					{
-						string[] array2 = array[i].Split(new char[]
-						{
-							','
-						});
-						clsCommon.gDataX[num3] = double.Parse(array2[0]);
-						clsCommon.gDataY[num3] = double.Parse(array2[1]);
-						num3++;
+						string[] fields = lines[i].Split(',');
+						clsCommon.gDataX[count] = double.Parse(fields[0]);
+						clsCommon.gDataY[count] = double.Parse(fields[1]);
+						count++;
 					}
 				}
-				clsCommon.gLineCount = num3;
-				// Same thinning as the tab loader: WINDOWSIZE picks at i * num3 / WINDOWSIZE.
-				if (num3 > clsCommon.WINDOWSIZE)
+				clsCommon.gLineCount = count;
+				// Same thinning as the tab loader: WINDOWSIZE picks at i * count / WINDOWSIZE.
+				if (count > clsCommon.WINDOWSIZE)
 				{
-					int num7 = clsCommon.WINDOWSIZE;
-					double[] array3 = new double[num7];
-					double[] array4 = new double[num7];
+					double[] thinX = new double[clsCommon.WINDOWSIZE];
+					double[] thinY = new double[clsCommon.WINDOWSIZE];
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
-					for (int i = 0; i * num3 / clsCommon.WINDOWSIZE < num3 && i < num7; i++)
+					for (int i = 0; i * count / clsCommon.WINDOWSIZE < count && i < clsCommon.WINDOWSIZE; i++)
 					{
-						array3[i] = clsCommon.gDataX[i * num3 / clsCommon.WINDOWSIZE];
-						array4[i] = clsCommon.gDataY[i * num3 / clsCommon.WINDOWSIZE];
+						thinX[i] = clsCommon.gDataX[i * count / clsCommon.WINDOWSIZE];
+						thinY[i] = clsCommon.gDataY[i * count / clsCommon.WINDOWSIZE];
 						System.Windows.Forms.Application.DoEvents();
 					}
-					clsCommon.gDataX = array3;
-					clsCommon.gDataY = array4;
-					clsCommon.gCopyDataY = array4;
-					clsCommon.gLineCount = num7;
+					clsCommon.gDataX = thinX;
+					clsCommon.gDataY = thinY;
+					clsCommon.gCopyDataY = thinY;
+					clsCommon.gLineCount = clsCommon.WINDOWSIZE;
 				}
 				clsCommon.Bar_SetupmaxminFlag = false;
 			}
-			catch (System.Exception ex2)
+			catch (System.Exception ex)
 			{
-				string text = ex2.Message;
-				System.Windows.Forms.MessageBox.Show(text, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				result = -9999;
 			}
 			return result;
@@ -285,49 +251,46 @@ namespace MTFAnalysis
 		public static int Get_File_ImageJData()
 		{
 			int result = 0;
-			int num = 0;
-			int num2 = 0;
+			int count = 0;
 			clsCommon.gLineCount = clsCommon.ColorValueX.Length;
 			try
 			{
-				num = clsCommon.ColorValueX.Length;
-				System.Array.Resize<double>(ref clsCommon.gDataX, num);
-				System.Array.Resize<double>(ref clsCommon.gDataY, num);
-				System.Array.Resize<double>(ref clsCommon.gCopyDataY, num);
+				count = clsCommon.ColorValueX.Length;
+				System.Array.Resize<double>(ref clsCommon.gDataX, count);
+				System.Array.Resize<double>(ref clsCommon.gDataY, count);
+				System.Array.Resize<double>(ref clsCommon.gCopyDataY, count);
 				System.Array.Clear(clsCommon.gDataX, 0, clsCommon.gDataX.Length);
 				System.Array.Clear(clsCommon.gDataY, 0, clsCommon.gDataY.Length);
 				System.Array.Clear(clsCommon.gCopyDataY, 0, clsCommon.gCopyDataY.Length);
-				num = 0;
-				for (int i = num2; i < clsCommon.gLineCount; i++)
+				count = 0;
+				for (int i = 0; i < clsCommon.gLineCount; i++)
 				{
-					clsCommon.gDataX[num] = (double)num;
-					clsCommon.gDataY[num] = clsCommon.ColorValueX[num];
-					num++;
+					clsCommon.gDataX[count] = count;
+					clsCommon.gDataY[count] = clsCommon.ColorValueX[count];
+					count++;
 				}
-				clsCommon.gLineCount = num;
-				if (num > clsCommon.WINDOWSIZE)
+				clsCommon.gLineCount = count;
+				if (count > clsCommon.WINDOWSIZE)
 				{
-					int num3 = clsCommon.WINDOWSIZE;
-					double[] array = new double[num3];
-					double[] array2 = new double[num3];
+					double[] thinX = new double[clsCommon.WINDOWSIZE];
+					double[] thinY = new double[clsCommon.WINDOWSIZE];
 					System.Array.Resize<double>(ref clsCommon.gDataY, clsCommon.gLineCount);
-					for (int i = 0; i * num / clsCommon.WINDOWSIZE < num && i < num3; i++)
+					for (int i = 0; i * count / clsCommon.WINDOWSIZE < count && i < clsCommon.WINDOWSIZE; i++)
 					{
-						array[i] = clsCommon.gDataX[i * num / clsCommon.WINDOWSIZE];
-						array2[i] = clsCommon.gDataY[i * num / clsCommon.WINDOWSIZE];
+						thinX[i] = clsCommon.gDataX[i * count / clsCommon.WINDOWSIZE];
+						thinY[i] = clsCommon.gDataY[i * count / clsCommon.WINDOWSIZE];
 						System.Windows.Forms.Application.DoEvents();
 					}
-					clsCommon.gDataX = array;
-					clsCommon.gDataY = array2;
-					clsCommon.gCopyDataY = array2;
-					clsCommon.gLineCount = num3;
+					clsCommon.gDataX = thinX;
+					clsCommon.gDataY = thinY;
+					clsCommon.gCopyDataY = thinY;
+					clsCommon.gLineCount = clsCommon.WINDOWSIZE;
 				}
 				clsCommon.Bar_SetupmaxminFlag = false;
 			}
 			catch (System.Exception ex)
 			{
-				string text = ex.Message;
-				System.Windows.Forms.MessageBox.Show(text, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				System.Windows.Forms.MessageBox.Show(ex.Message, "矩形波データの読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				result = -9999;
 			}
 			return result;
@@ -344,31 +307,26 @@ namespace MTFAnalysis
 			{
 				try
 				{
-					string[] array = null;
+					string[] fields = null;
 					System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(932);
-					string[] array2 = System.IO.File.ReadAllLines(aInputFilePath, encoding);
+					string[] lines = System.IO.File.ReadAllLines(aInputFilePath, encoding);
 					// termcount counts every line, blank ones too; a blank or single-field line
-					// fails on array[1], shows the message and returns -1 with the array only
+					// fails on fields[1], shows the message and returns -1 with the array only
 					// partly filled.
-					clsCommon.termcount = array2.Length;
+					clsCommon.termcount = lines.Length;
 					System.Array.Resize<double>(ref clsCommon.coltman_coefficient, clsCommon.termcount);
 					for (int i = 0; i < clsCommon.termcount; i++)
 					{
-						array = array2[i].Split(new char[]
-						{
-							','
-						});
-						clsCommon.coltman_coefficient[i] = double.Parse(array[1].Trim());
+						fields = lines[i].Split(',');
+						clsCommon.coltman_coefficient[i] = double.Parse(fields[1].Trim());
 						System.Windows.Forms.Application.DoEvents();
 					}
-					array2 = null;
+					lines = null;
 				}
 				catch (System.Exception ex)
 				{
-					string text = ex.Message;
-					System.Windows.Forms.MessageBox.Show(text, "コルトマンの換算係数用1次元配列の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-					int result = -1;
-					return result;
+					System.Windows.Forms.MessageBox.Show(ex.Message, "コルトマンの換算係数用1次元配列の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					return -1;
 				}
 				return 0;
 			}
@@ -403,12 +361,10 @@ namespace MTFAnalysis
 				clsCommon.coltman_coefficient[23] = 57;
 				clsCommon.coltman_coefficient[24] = 59;
 			}
-			catch (System.Exception ex2)
+			catch (System.Exception ex)
 			{
-				string text2 = ex2.Message;
-				System.Windows.Forms.MessageBox.Show(text2, "コルトマンの換算係数用1次元配列の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				int result = -1;
-				return result;
+				System.Windows.Forms.MessageBox.Show(ex.Message, "コルトマンの換算係数用1次元配列の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				return -1;
 			}
 			return 0;
 		}
@@ -421,31 +377,25 @@ namespace MTFAnalysis
 		{
 			try
 			{
-				string[] array = null;
+				string[] fields = null;
 				System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(932);
-				string[] array2 = System.IO.File.ReadAllLines(aInputFilePath, encoding);
-				int num = array2.Length;
-				System.Array.Resize<double>(ref clsCommon.spatialfrequency, num);
+				string[] lines = System.IO.File.ReadAllLines(aInputFilePath, encoding);
+				System.Array.Resize<double>(ref clsCommon.spatialfrequency, lines.Length);
 				// The array always matches the line count of the file; a line without a second
 				// field throws, and the method returns -1 with later entries still zero.
 				System.Array.Clear(clsCommon.spatialfrequency, 0, clsCommon.spatialfrequency.Length);
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < lines.Length; i++)
 				{
-					array = array2[i].Split(new char[]
-					{
-						','
-					});
-					clsCommon.spatialfrequency[i] = double.Parse(array[1].Trim());
+					fields = lines[i].Split(',');
+					clsCommon.spatialfrequency[i] = double.Parse(fields[1].Trim());
 					System.Windows.Forms.Application.DoEvents();
 				}
-				array2 = null;
+				lines = null;
 			}
 			catch (System.Exception ex)
 			{
-				string text = ex.Message;
-				System.Windows.Forms.MessageBox.Show(text, "矩形波チャート 初期設定値の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				int result = -1;
-				return result;
+				System.Windows.Forms.MessageBox.Show(ex.Message, "矩形波チャート 初期設定値の読み込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				return -1;
 			}
 			return 0;
 		}
@@ -476,10 +426,8 @@ namespace MTFAnalysis
 			}
 			catch (System.Exception ex)
 			{
-				string text = ex.Message;
-				System.Windows.Forms.MessageBox.Show(text, "矩形波チャート 初期設定値の書き込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-				int result = -1;
-				return result;
+				System.Windows.Forms.MessageBox.Show(ex.Message, "矩形波チャート 初期設定値の書き込み確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				return -1;
 			}
 			return 0;
 		}
