@@ -302,7 +302,7 @@ namespace MTFAnalysis
                 {
                     if(clsCommon.wavedata_flag[i]==1)
                     {
-                        int j, temp_cu_index;
+                        int j;
                         // Copies the region so it can be normalised to its own peak; the variance
                         // then ignores the overall brightness.
                         Array.Resize(ref mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
@@ -312,7 +312,6 @@ namespace MTFAnalysis
                             if (max < clsCommon.gDataY[j])
                             {
                                 max = clsCommon.gDataY[j];
-                                temp_cu_index = j;
                             }
                             mytemp[nPos] = clsCommon.gDataY[j];
                         }
@@ -366,8 +365,6 @@ namespace MTFAnalysis
         /// </summary>
         public static int MyMTFAnalysis_Pos()
         {
-            double[] temp = new double[32];
-
             try
             {
                 double  max, all_max, range_min, range_max;
@@ -459,7 +456,7 @@ namespace MTFAnalysis
                 {
                     if (clsCommon.wavedata_flag[i] == 1)
                     {
-                        int j,temp_cu_index;
+                        int j;
                         cu_index = i;
                         Array.Resize(ref mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
                         Array.Clear(mytemp, 0, mytemp.Length);
@@ -468,7 +465,6 @@ namespace MTFAnalysis
                             if (max < clsCommon.gDataY[j])
                             {
                                 max = clsCommon.gDataY[j];
-                                temp_cu_index = j;
                             }
                             mytemp[nPos] = clsCommon.gDataY[j];
                         }

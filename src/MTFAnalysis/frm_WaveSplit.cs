@@ -45,8 +45,8 @@ namespace MTFAnalysis
             Put_BaseLine_Data1(PlotSurface2D1);
 
             //変数を初期化する
-            Int32 r = Init_DataGridView2();
-            r = Put_BaseLine_Data();
+            Init_DataGridView6();
+            Put_BaseLine_Data();
 
             gDataGridView6_Row = 0;
             gDataGridView6_Column = 1;
@@ -153,11 +153,6 @@ namespace MTFAnalysis
 
             var pos = new System.Drawing.Point(e.X, e.Y);
             double x = PlotSurface2D1.PhysicalXAxis1Cache.PhysicalToWorld(pos, true);
-            double y = PlotSurface2D1.PhysicalYAxis1Cache.PhysicalToWorld(pos, true);
-            double wMaxX = PlotSurface2D1.XAxis1.WorldMax;
-            double wMinX = PlotSurface2D1.XAxis1.WorldMin;
-            double wMaxY = PlotSurface2D1.YAxis1.WorldMax;
-            double wMinY = PlotSurface2D1.YAxis1.WorldMin;
 
 
             //範囲外の時は処理しない
@@ -200,7 +195,7 @@ namespace MTFAnalysis
                 DataGridView6.CurrentCell = DataGridView6[3, gDataGridView6_Row];
                 DataGridView6.Refresh();
                 //
-                Int32 iiiii = 0;
+                Int32 rIndex = 0;
                 // Converts the clicked X into the first sample index whose gDataX is at or beyond
                 // it, which assumes gDataX is ascending. If no sample qualifies, the index stays
                 // 0, which the rest of this form treats as "off".
@@ -208,16 +203,16 @@ namespace MTFAnalysis
                 {
                     if (x <= clsCommon.gDataX[I])
                     {
-                        iiiii = I;
+                        rIndex = I;
                         break;
                     }
                 }
 
-                DataGridView6[3, gDataGridView6_Row].Value = iiiii.ToString().Trim();
+                DataGridView6[3, gDataGridView6_Row].Value = rIndex.ToString().Trim();
 
                 //-----------------------
                 //線の位置をCurrpositionにコピーする
-                clsCommon.pCopybaseline_pos[gDataGridView6_Row] = iiiii;
+                clsCommon.pCopybaseline_pos[gDataGridView6_Row] = rIndex;
 
                 //-----------------------
                 //グラフを更新する
@@ -436,7 +431,7 @@ namespace MTFAnalysis
         /// cleared, and columns are set to not sortable so that grid row order always matches
         /// baseline order.
         /// </summary>
-        private Int32 Init_DataGridView2()
+        private Int32 Init_DataGridView6()
         {
 
             Add_DataGridView6(DataGridView6, "0", "", "", "");
@@ -485,29 +480,29 @@ namespace MTFAnalysis
         /// </summary>
         public Int32 Add_DataGridView6(DataGridView DataGridView6, string aData1, string aData2, string aData3, string aData4)
         {
-            Int32 gDataGridView2_Number = DataGridView6.Rows.Count;
+            Int32 rRowNumber = DataGridView6.Rows.Count;
             try
             {
                 //行の追加
                 DataGridView6.Rows.Add();
 
-                DataGridView6[0, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.White;
-                DataGridView6[1, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.White;
-                DataGridView6[2, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.White;
-                DataGridView6[3, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.White;
+                DataGridView6[0, rRowNumber].Style.BackColor = System.Drawing.Color.White;
+                DataGridView6[1, rRowNumber].Style.BackColor = System.Drawing.Color.White;
+                DataGridView6[2, rRowNumber].Style.BackColor = System.Drawing.Color.White;
+                DataGridView6[3, rRowNumber].Style.BackColor = System.Drawing.Color.White;
 
-                DataGridView6[0, gDataGridView2_Number].Value = true;
+                DataGridView6[0, rRowNumber].Value = true;
                 if (aData1.Trim() == "0")
                 {
-                    DataGridView6[0, gDataGridView2_Number].Value = false;
-                    DataGridView6[0, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.LightGray;
-                    DataGridView6[1, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.LightGray;
-                    DataGridView6[2, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.LightGray;
-                    DataGridView6[3, gDataGridView2_Number].Style.BackColor = System.Drawing.Color.LightGray;
+                    DataGridView6[0, rRowNumber].Value = false;
+                    DataGridView6[0, rRowNumber].Style.BackColor = System.Drawing.Color.LightGray;
+                    DataGridView6[1, rRowNumber].Style.BackColor = System.Drawing.Color.LightGray;
+                    DataGridView6[2, rRowNumber].Style.BackColor = System.Drawing.Color.LightGray;
+                    DataGridView6[3, rRowNumber].Style.BackColor = System.Drawing.Color.LightGray;
                 }
-                DataGridView6[1, gDataGridView2_Number].Value = aData2.Trim();
-                DataGridView6[2, gDataGridView2_Number].Value = aData3.Trim();
-                DataGridView6[3, gDataGridView2_Number].Value = aData4.Trim();
+                DataGridView6[1, rRowNumber].Value = aData2.Trim();
+                DataGridView6[2, rRowNumber].Value = aData3.Trim();
+                DataGridView6[3, rRowNumber].Value = aData4.Trim();
 
                 //これを呼び出してスクロールを一番上に持って行く
                 DataGridView6.CurrentCell = DataGridView6[3, 0];
@@ -706,9 +701,7 @@ namespace MTFAnalysis
                     {
 
                         InsPlot2D.VerticalLine myLine = (InsPlot2D.VerticalLine)rObject;
-                        string aaa = myLine.Label;
-                        string bbb = "ベースライン" + aXPos1.ToString().Trim();
-                        if (aaa.Trim() == bbb)
+                        if (myLine.Label.Trim() == "ベースライン" + aXPos1.ToString().Trim())
                         {
                             // A solid 1 px pen marks the line as being edited, while a dotted 2 px
                             // pen is the resting style, the same style Put_BaseLine_Data1 gives
@@ -816,24 +809,18 @@ namespace MTFAnalysis
                 InsPlot2D.LinePlot myLinePlot1 = new InsPlot2D.LinePlot();
                 myLinePlot1.AbscissaData = clsCommon.gDataX;
                 myLinePlot1.OrdinateData = clsCommon.gDataY;
-                myLinePlot1.Pen = new System.Drawing.Pen(Color.Black, (float)0.1);
+                myLinePlot1.Pen = new System.Drawing.Pen(Color.Black, 0.1f);
                 myLinePlot1.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 aPlotSurface2D1.Add(myLinePlot1);
 
 
                 Color rPenColor = Color.Blue;
 
-                double rAbscissaValue;
-                InsPlot2D.LinePlot[] mBaseLine = new InsPlot2D.LinePlot[clsCommon.baseline];
-                InsPlot2D.HorizontalLine[] myAdd1 = new InsPlot2D.HorizontalLine[clsCommon.baseline];
-                InsPlot2D.HorizontalLine[] myAdd2 = new InsPlot2D.HorizontalLine[clsCommon.baseline];
                 InsPlot2D.VerticalLine aAdd;
                 //--------------------------------
                 //pos位置に縦線を引く
                 for (Int32 I = 0; I < clsCommon.baseline; I++)
                 {
-
-                    rAbscissaValue = clsCommon.pCopybaseline_pos[I];
 
                     rPenColor = Color.White;
                     if (clsCommon.Copybaseline_flag[I] == 1)
@@ -842,7 +829,7 @@ namespace MTFAnalysis
 
                     // An index of 0 still draws a line at gDataX[0], but with ShowInLegend false,
                     // so a zero position acts as "no line".
-                    aAdd = new InsPlot2D.VerticalLine(clsCommon.gDataX[(Int32)rAbscissaValue], new Pen(rPenColor, 2));
+                    aAdd = new InsPlot2D.VerticalLine(clsCommon.gDataX[clsCommon.pCopybaseline_pos[I]], new Pen(rPenColor, 2));
                     aAdd.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     aAdd.Label = "ベースライン" + I.ToString().Trim();
                     aAdd.LengthScale = 1f;
@@ -1029,7 +1016,6 @@ namespace MTFAnalysis
 
             string[] lines;
             Int32 L;
-            string sData;
             string[] sArray;
 
             //テキストファイルからグリッドへ読み込み
@@ -1046,8 +1032,7 @@ namespace MTFAnalysis
                 foreach (string line in lines)
                 {
 
-                    sData = line; //分離マスク
-                    sArray = sData.Split(',');
+                    sArray = line.Split(','); //分離マスク
 
                     DataGridView6[0, L].Value = false;
                     if (sArray[0].Trim() == "1")
