@@ -54,7 +54,7 @@ namespace MTFAnalysis
                 InsPlot2D.LinePlot LinePlot1 = new InsPlot2D.LinePlot();
                 LinePlot1.AbscissaData = clsCommon.gDataX;
                 LinePlot1.OrdinateData = clsCommon.gDataY;
-                LinePlot1.Pen = new Pen(Color.Black, (float)(0.1));
+                LinePlot1.Pen = new Pen(Color.Black, 0.1f);
                 LinePlot1.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 aPlotSurface2D1.Add(LinePlot1);
 
@@ -64,20 +64,18 @@ namespace MTFAnalysis
                 HorizontalLine[] Line_BasePrIn;
 
                 if (aType == 5) {
-                    LinePlot[] LinePlot_BasePr = new LinePlot[clsCommon.baseline - 1];
                     Line_BasePrOut = new HorizontalLine[clsCommon.baseline - 1];
                     Line_BasePrIn = new HorizontalLine[clsCommon.baseline - 1];
                     for (int i = 0; i < clsCommon.baseline - 1; i++) {
-                        double Bar_pos = clsCommon.pbaseline_pos[i];
                         LineColor = Color.White;
                         if (clsCommon.Copybaseline_flag[i] == 1 || i == clsCommon.pbaseline_count) {
                             LineColor = Color.Blue;
                         }
-                        VerticalLine Line_Bar = new VerticalLine(clsCommon.gDataX[(int)Bar_pos],
-                          new Pen(LineColor, (float)(2)));
+                        VerticalLine Line_Bar = new VerticalLine(clsCommon.gDataX[clsCommon.pbaseline_pos[i]],
+                          new Pen(LineColor, 2));
                         Line_Bar.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                         Line_Bar.Label = "ベースライン" + i.ToString().Trim();
-                        Line_Bar.LengthScale = (float)(1);
+                        Line_Bar.LengthScale = 1;
                         if (clsCommon.pbaseline_pos[i] != 0) {
                             Line_Bar.ShowInLegend = true;
                         } else {
@@ -87,7 +85,6 @@ namespace MTFAnalysis
                     }
                 }
                 if (aType == 1 || aType == 2 || aType == 3 || aType == 4) {
-                    LinePlot[] LinePlot_BasePr = new LinePlot[clsCommon.baseline - 1];
                     Line_BasePrOut = new HorizontalLine[clsCommon.baseline - 1];
                     Line_BasePrIn = new HorizontalLine[clsCommon.baseline - 1];
                     for (int i = 0; i < clsCommon.baseline - 1; i++) {
@@ -95,18 +92,15 @@ namespace MTFAnalysis
                             break;
                         }
 
-                        double Bar_pos = 0.0;
-
-                        Bar_pos = clsCommon.pbaseline_pos[i];
                         LineColor = Color.White;
                         if (clsCommon.Copybaseline_flag[i] == 1 || i == clsCommon.pbaseline_count) {
                             LineColor = Color.Blue;
                         }
-                        VerticalLine Line_Bar = new VerticalLine(clsCommon.gDataX[(int)Bar_pos],
-                          new Pen(LineColor, (float)(1)));
+                        VerticalLine Line_Bar = new VerticalLine(clsCommon.gDataX[clsCommon.pbaseline_pos[i]],
+                          new Pen(LineColor, 1));
                         Line_Bar.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                         Line_Bar.Label = "ベースライン" + i.ToString().Trim();
-                        Line_Bar.LengthScale = (float)(1);
+                        Line_Bar.LengthScale = 1;
                         Line_Bar.ShowInLegend = true;
                         aPlotSurface2D1.Add(Line_Bar);
 						//
@@ -125,20 +119,20 @@ namespace MTFAnalysis
                             // Up
                             double up_value = clsCommon.Bar_relativemaximum[i];
                             Line_BasePrOut[i] = new
-                              HorizontalLine(up_value, new Pen(Color.Blue, (float)(2)));
+                              HorizontalLine(up_value, new Pen(Color.Blue, 2));
                             Line_BasePrOut[i].Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                             Line_BasePrOut[i].Label = "上限値" + i.ToString().Trim();
-                            Line_BasePrOut[i].LengthScale = (float)(0.98);
+                            Line_BasePrOut[i].LengthScale = 0.98f;
                             Line_BasePrOut[i].ShowInLegend = true;
                             Line_BasePrOut[i].StartEndValue(BarPos_xps, BarPos_xpe);
                             aPlotSurface2D1.Add(Line_BasePrOut[i]);
                             // Down
                             double dn_value = clsCommon.Bar_relativeminimum[i];
                             Line_BasePrIn[i] = new
-                              HorizontalLine(dn_value, new Pen(Color.Red, (float)(2)));
+                              HorizontalLine(dn_value, new Pen(Color.Red, 2));
                             Line_BasePrIn[i].Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                             Line_BasePrIn[i].Label = "下限値" + i.ToString().Trim();
-                            Line_BasePrIn[i].LengthScale = (float)(0.98);
+                            Line_BasePrIn[i].LengthScale = 0.98f;
                             Line_BasePrIn[i].ShowInLegend = true;
                             Line_BasePrIn[i].StartEndValue(BarPos_xps, BarPos_xpe);
                             Line_BasePrIn[i].OrdinateValue = dn_value;
@@ -153,11 +147,10 @@ namespace MTFAnalysis
                     //
                     LineDataH = ((maxY - minY) * 0.5) + minY;
                     HorizontalLine Line_BaseLine = new
-                      HorizontalLine(LineDataH, new Pen(Color.Blue, (float)(1)));
-                    LineDataH = ((maxY - minY) * 0.5) + minY;
+                      HorizontalLine(LineDataH, new Pen(Color.Blue, 1));
                     Line_BaseLine.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                     Line_BaseLine.Label = "ベースライン";
-                    Line_BaseLine.LengthScale = (float)(1);
+                    Line_BaseLine.LengthScale = 1;
                     Line_BaseLine.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_BaseLine);
                     //
@@ -166,21 +159,20 @@ namespace MTFAnalysis
                     // Up
                     LineDataH = ((maxY - minY) * 0.5) + minY;
                     HorizontalLine Line_AreaOut = new
-                      HorizontalLine(LineDataH, new Pen(Color.White, (float)(0)));
-                    LineDataH = ((maxY - minY) * 0.5) + minY;
+                      HorizontalLine(LineDataH, new Pen(Color.White, 0));
                     Line_AreaOut.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     Line_AreaOut.Label = "上限値";
-                    Line_AreaOut.LengthScale = (float)(0.98);
+                    Line_AreaOut.LengthScale = 0.98f;
                     Line_AreaOut.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_AreaOut);
 					//
                     // Down
                     double LineDataH2 = ((maxY - minY) * 0.5) + minY;
                     HorizontalLine Line_AreaIn = new
-                      HorizontalLine(LineDataH2, new Pen(Color.White, (float)(0)));
+                      HorizontalLine(LineDataH2, new Pen(Color.White, 0));
                     Line_AreaIn.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     Line_AreaIn.Label = "下限値";
-                    Line_AreaIn.LengthScale = (float)(0.98);
+                    Line_AreaIn.LengthScale = 0.98f;
                     Line_AreaIn.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_AreaIn);
                 } else if (aType == 4) {
@@ -188,27 +180,27 @@ namespace MTFAnalysis
                     //左側
                     double Offset = minY;   //左右限値
                     VerticalLine Line_SideOut = new
-                      VerticalLine(Offset, new Pen(Color.White, (float)(0)));
+                      VerticalLine(Offset, new Pen(Color.White, 0));
                     Line_SideOut.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     Line_SideOut.Label = "左限値";
-                    Line_SideOut.LengthScale = (float)(1);
+                    Line_SideOut.LengthScale = 1;
                     Line_SideOut.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_SideOut);
                     //右側
                     Offset = maxY;  //左右限値
                     VerticalLine Line_SideIn = new
-                      VerticalLine(Offset, new Pen(Color.White, (float)(0)));
+                      VerticalLine(Offset, new Pen(Color.White, 0));
                     Line_SideIn.Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     Line_SideIn.Label = "右限値";
-                    Line_SideIn.LengthScale = (float)(1);
+                    Line_SideIn.LengthScale = 1;
                     Line_SideIn.ShowInLegend = true;
                     aPlotSurface2D1.Add(Line_SideIn);
                 }
 				//
                 InsPlot2D.LinearAxis XAxis = new InsPlot2D.LinearAxis(aPlotSurface2D1.XAxis1);
                 XAxis.AutoScaleText = false;
-                XAxis.LabelFont = new Font("Arial", (float)(12));
-                XAxis.TickTextFont = new Font("Arial", (float)(12));
+                XAxis.LabelFont = new Font("Arial", 12);
+                XAxis.TickTextFont = new Font("Arial", 12);
                 XAxis.WorldMin = minX;
                 XAxis.WorldMax = maxX;
                 XAxis.AxisColor = Color.Black;
@@ -218,8 +210,8 @@ namespace MTFAnalysis
 				//
                 InsPlot2D.LinearAxis YAxis = new InsPlot2D.LinearAxis(aPlotSurface2D1.YAxis1);
                 YAxis.AutoScaleText = false;
-                YAxis.LabelFont = new Font("Arial", (float)(12));
-                YAxis.TickTextFont = new Font("Arial", (float)(12));
+                YAxis.LabelFont = new Font("Arial", 12);
+                YAxis.TickTextFont = new Font("Arial", 12);
                 YAxis.WorldMin = minY;
                 YAxis.WorldMax = maxY;
                 YAxis.AxisColor = Color.Black;
@@ -231,8 +223,8 @@ namespace MTFAnalysis
                     aPlotSurface2D1.Title = clsCommon.gGraph_Title1.Trim();
                 }
 				//
-                aPlotSurface2D1.XAxis1.LabelFont = new Font("Arial", (float)(12));
-                aPlotSurface2D1.YAxis1.LabelFont = new Font("Arial", (float)(12));
+                aPlotSurface2D1.XAxis1.LabelFont = new Font("Arial", 12);
+                aPlotSurface2D1.YAxis1.LabelFont = new Font("Arial", 12);
 				//
                 aPlotSurface2D1.PlotBackColor = Color.White;
                 aPlotSurface2D1.BackColor = Color.White;
@@ -410,8 +402,8 @@ namespace MTFAnalysis
                             InsPlot2D.LinePlot LinePlot1 = new InsPlot2D.LinePlot();
                             LinePlot1.AbscissaData = clsCommon.SWRF_DATA_X;
                             LinePlot1.OrdinateData = clsCommon.SWRF_DATA_Y;
-                            LinePlot1.Pen = new Pen(clsCommon.GraphContrast_LineColor1, (float)(clsCommon.GraphContrast_LineSize1));
-                            LinePlot1.Pen.DashStyle = (System.Drawing.Drawing2D.DashStyle)clsCommon.GraphContrast_LineStyle1;
+                            LinePlot1.Pen = new Pen(clsCommon.GraphContrast_LineColor1, clsCommon.GraphContrast_LineSize1);
+                            LinePlot1.Pen.DashStyle = clsCommon.GraphContrast_LineStyle1;
                             LinePlot1.Label = clsCommon.GraphContrast_LegendLabel1.Trim();
                             aPlotSurface2D1.Add(LinePlot1);
                         }
@@ -421,8 +413,8 @@ namespace MTFAnalysis
                             InsPlot2D.LinePlot LinePlot2 = new InsPlot2D.LinePlot();
                             LinePlot2.AbscissaData = clsCommon.MTF_DATA_X;
                             LinePlot2.OrdinateData = clsCommon.MTF_DATA_Y;
-                            LinePlot2.Pen = new Pen(clsCommon.GraphContrast_LineColor2, (float)(clsCommon.GraphContrast_LineSize2));
-                            LinePlot2.Pen.DashStyle = (System.Drawing.Drawing2D.DashStyle)clsCommon.GraphContrast_LineStyle2;
+                            LinePlot2.Pen = new Pen(clsCommon.GraphContrast_LineColor2, clsCommon.GraphContrast_LineSize2);
+                            LinePlot2.Pen.DashStyle = clsCommon.GraphContrast_LineStyle2;
                             LinePlot2.Label = clsCommon.GraphContrast_LegendLabel2.Trim();
                             aPlotSurface2D1.Add(LinePlot2);
                         }
@@ -432,8 +424,8 @@ namespace MTFAnalysis
                             InsPlot2D.LinePlot LinePlotAdd1 = new InsPlot2D.LinePlot();
                             LinePlotAdd1.AbscissaData = clsCommon.SWRF_DATA_ADDX;
                             LinePlotAdd1.OrdinateData = clsCommon.SWRF_DATA_ADDY;
-                            LinePlotAdd1.Pen = new Pen(clsCommon.GraphContrast_LineColorAdd1, (float)(clsCommon.GraphContrast_LineSizeAdd1));
-                            LinePlotAdd1.Pen.DashStyle = (System.Drawing.Drawing2D.DashStyle)clsCommon.GraphContrast_LineStyleAdd1;
+                            LinePlotAdd1.Pen = new Pen(clsCommon.GraphContrast_LineColorAdd1, clsCommon.GraphContrast_LineSizeAdd1);
+                            LinePlotAdd1.Pen.DashStyle = clsCommon.GraphContrast_LineStyleAdd1;
                             LinePlotAdd1.Label = clsCommon.GraphContrast_LegendLabelAdd1.Trim();
                             aPlotSurface2D1.Add(LinePlotAdd1);
                         }
@@ -443,8 +435,8 @@ namespace MTFAnalysis
                             InsPlot2D.LinePlot LinePlotAdd2 = new InsPlot2D.LinePlot();
                             LinePlotAdd2.AbscissaData = clsCommon.MTF_DATA_ADDX;
                             LinePlotAdd2.OrdinateData = clsCommon.MTF_DATA_ADDY;
-                            LinePlotAdd2.Pen = new Pen(clsCommon.GraphContrast_LineColorAdd2, (float)(clsCommon.GraphContrast_LineSizeAdd2));
-                            LinePlotAdd2.Pen.DashStyle = (System.Drawing.Drawing2D.DashStyle)clsCommon.GraphContrast_LineStyleAdd2;
+                            LinePlotAdd2.Pen = new Pen(clsCommon.GraphContrast_LineColorAdd2, clsCommon.GraphContrast_LineSizeAdd2);
+                            LinePlotAdd2.Pen.DashStyle = clsCommon.GraphContrast_LineStyleAdd2;
                             LinePlotAdd2.Label = clsCommon.GraphContrast_LegendLabelAdd2.Trim();
                             aPlotSurface2D1.Add(LinePlotAdd2);
                         }
@@ -462,7 +454,7 @@ namespace MTFAnalysis
                                 newArray1Y[i] = clsCommon.SWRF_MARK_Y[i];
                             }
                             InsPlot2D.PointPlot PointPlot1 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker Marker1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
+                            InsPlot2D.Marker Marker1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
                             PointPlot1.AbscissaData = newArray1X;
                             PointPlot1.OrdinateData = newArray1Y;
                             PointPlot1.Label = "";
@@ -481,7 +473,7 @@ namespace MTFAnalysis
                             newArray1X[0] = -9999;
                             newArray1Y[0] = 0;
                             InsPlot2D.PointPlot PointPlot1 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker Marker1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
+                            InsPlot2D.Marker Marker1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
                             PointPlot1.AbscissaData = newArray1X;
                             PointPlot1.OrdinateData = newArray1Y;
                             PointPlot1.Label = "";
@@ -499,7 +491,7 @@ namespace MTFAnalysis
                         newArray1X[0] = -9999;
                         newArray1Y[0] = 0;
                         InsPlot2D.PointPlot PointPlot1 = new InsPlot2D.PointPlot();
-                        InsPlot2D.Marker Marker1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
+                        InsPlot2D.Marker Marker1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType1, clsCommon.GraphContrast_MarkSize1);
                         PointPlot1.AbscissaData = newArray1X;
                         PointPlot1.OrdinateData = newArray1Y;
                         PointPlot1.Label = "";
@@ -518,7 +510,7 @@ namespace MTFAnalysis
                                 newArray2Y[i] = clsCommon.MTF_MARK_Y[i];
                             }
                             InsPlot2D.PointPlot PointPlot2 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker Marker2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
+                            InsPlot2D.Marker Marker2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
                             PointPlot2.AbscissaData = newArray2X;
                             PointPlot2.OrdinateData = newArray2Y;
                             PointPlot2.Label = "";
@@ -537,7 +529,7 @@ namespace MTFAnalysis
                             newArray2X[0] = -9999;
                             newArray2Y[0] = 0;
                             InsPlot2D.PointPlot PointPlot2 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker Marker2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
+                            InsPlot2D.Marker Marker2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
                             PointPlot2.AbscissaData = newArray2X;
                             PointPlot2.OrdinateData = newArray2Y;
                             PointPlot2.Label = "";
@@ -553,7 +545,7 @@ namespace MTFAnalysis
                         newArray2X[0] = -9999;
                         newArray2Y[0] = 0;
                         InsPlot2D.PointPlot PointPlot2 = new InsPlot2D.PointPlot();
-                        InsPlot2D.Marker Marker2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
+                        InsPlot2D.Marker Marker2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkType2, clsCommon.GraphContrast_MarkSize2);
                         PointPlot2.AbscissaData = newArray2X;
                         PointPlot2.OrdinateData = newArray2Y;
                         PointPlot2.Label = "";
@@ -573,7 +565,7 @@ namespace MTFAnalysis
                                 newArray1YAdd[i] = clsCommon.SWRF_MARK_ADDY[i];
                             }
                             InsPlot2D.PointPlot  PointPlotAdd1 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
+                            InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
                             PointPlotAdd1.AbscissaData = newArray1XAdd;
                             PointPlotAdd1.OrdinateData = newArray1YAdd;
                             PointPlotAdd1.Label = "";
@@ -592,7 +584,7 @@ namespace MTFAnalysis
                             newArray1XAdd[0] = -9999;
                             newArray1YAdd[0] = 0;
                             InsPlot2D.PointPlot PointPlotAdd1 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
+                            InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
                             PointPlotAdd1.AbscissaData = newArray1XAdd;
                             PointPlotAdd1.OrdinateData = newArray1YAdd;
                             PointPlotAdd1.Label = "";
@@ -608,7 +600,7 @@ namespace MTFAnalysis
                         newArray1XAdd[0] = -9999;
                         newArray1YAdd[0] = 0;
                         InsPlot2D.PointPlot PointPlotAdd1 = new InsPlot2D.PointPlot();
-                        InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
+                        InsPlot2D.Marker MarkerAdd1 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd1, clsCommon.GraphContrast_MarkSizeAdd1);
                         PointPlotAdd1.AbscissaData = newArray1XAdd;
                         PointPlotAdd1.OrdinateData = newArray1YAdd;
                         PointPlotAdd1.Label = "";
@@ -627,7 +619,7 @@ namespace MTFAnalysis
                                 newArray2YAdd[i] = clsCommon.MTF_MARK_ADDY[i];
                             }
                             InsPlot2D.PointPlot PointPlotAdd2 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
+                            InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
                             PointPlotAdd2.AbscissaData = newArray2XAdd;
                             PointPlotAdd2.OrdinateData = newArray2YAdd;
                             PointPlotAdd2.Label = "";
@@ -646,7 +638,7 @@ namespace MTFAnalysis
                             newArray2XAdd[0] = -9999;
                             newArray2YAdd[0] = 0;
                             InsPlot2D.PointPlot PointPlotAdd2 = new InsPlot2D.PointPlot();
-                            InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
+                            InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
                             PointPlotAdd2.AbscissaData = newArray2XAdd;
                             PointPlotAdd2.OrdinateData = newArray2YAdd;
                             PointPlotAdd2.Label = "";
@@ -662,7 +654,7 @@ namespace MTFAnalysis
                         newArray2XAdd[0] = -9999;
                         newArray2YAdd[0] = 0;
                         InsPlot2D.PointPlot PointPlotAdd2 = new InsPlot2D.PointPlot();
-                        InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker((InsPlot2D.Marker.MarkerType)clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
+                        InsPlot2D.Marker MarkerAdd2 = new InsPlot2D.Marker(clsCommon.GraphContrast_MarkTypeAdd2, clsCommon.GraphContrast_MarkSizeAdd2);
                         PointPlotAdd2.AbscissaData = newArray2XAdd;
                         PointPlotAdd2.OrdinateData = newArray2YAdd;
                         PointPlotAdd2.Label = "";
@@ -681,7 +673,7 @@ namespace MTFAnalysis
                     Legend1.HorizontalEdgePlacement = InsPlot2D.Legend.Placement.Inside;
                     Legend1.XOffset = clsCommon.GraphContrast_LegendXOffset;
                     Legend1.YOffset = clsCommon.GraphContrast_LegendYOffset;
-                    Legend1.BorderStyle = (InsPlot2D.LegendBase.BorderType)clsCommon.GraphContrast_LegendBorderType;
+                    Legend1.BorderStyle = clsCommon.GraphContrast_LegendBorderType;
                     aPlotSurface2D1.Legend = Legend1;
                     aPlotSurface2D1.LegendZOrder = 1;
                 }
@@ -689,8 +681,8 @@ namespace MTFAnalysis
                 //==
                 InsPlot2D.LinearAxis XAxis = new InsPlot2D.LinearAxis(aPlotSurface2D1.XAxis1);
                 XAxis.AutoScaleText = false;
-                XAxis.LabelFont = new Font("Arial", (float)(12));
-                XAxis.TickTextFont = new Font("Arial", (float)(12));
+                XAxis.LabelFont = new Font("Arial", 12);
+                XAxis.TickTextFont = new Font("Arial", 12);
                 XAxis.WorldMin = minX;
                 XAxis.WorldMax = maxX;
                 XAxis.AxisColor = Color.Black;
@@ -700,8 +692,8 @@ namespace MTFAnalysis
                 //==
                 InsPlot2D.LinearAxis YAxis = new InsPlot2D.LinearAxis(aPlotSurface2D1.YAxis1);
                 YAxis.AutoScaleText = false;
-                YAxis.LabelFont = new Font("Arial", (float)(12));
-                YAxis.TickTextFont = new Font("Arial", (float)(12));
+                YAxis.LabelFont = new Font("Arial", 12);
+                YAxis.TickTextFont = new Font("Arial", 12);
                 YAxis.WorldMin = minY;
                 YAxis.WorldMax = maxY;
                 YAxis.AxisColor = Color.Black;
@@ -721,10 +713,10 @@ namespace MTFAnalysis
                 aPlotSurface2D1.YAxis1.Color = Color.Black;
                 aPlotSurface2D1.XAxis1.Label = clsCommon.GraphContrast_XAxisTitle;
                 aPlotSurface2D1.YAxis1.Label = clsCommon.GraphContrast_YAxisTitle;
-                aPlotSurface2D1.XAxis1.LabelFont = new Font("Arial", (float)(12));
-                aPlotSurface2D1.YAxis1.LabelFont = new Font("Arial", (float)(12));
-                aPlotSurface2D1.XAxis1.LabelOffset = (float)(5);
-                aPlotSurface2D1.YAxis1.LabelOffset = (float)(5);;
+                aPlotSurface2D1.XAxis1.LabelFont = new Font("Arial", 12);
+                aPlotSurface2D1.YAxis1.LabelFont = new Font("Arial", 12);
+                aPlotSurface2D1.XAxis1.LabelOffset = 5;
+                aPlotSurface2D1.YAxis1.LabelOffset = 5;
                 //
 
 				//
@@ -900,8 +892,8 @@ namespace MTFAnalysis
                 aPlotSurface2D1.YAxis1.Color = Color.Black;
                 aPlotSurface2D1.XAxis1.Label = "空間周波数";
                 aPlotSurface2D1.YAxis1.Label = "ピクセル値";
-                aPlotSurface2D1.XAxis1.LabelOffset = (float)(5);
-                aPlotSurface2D1.YAxis1.LabelOffset = (float)(5);;
+                aPlotSurface2D1.XAxis1.LabelOffset = 5;
+                aPlotSurface2D1.YAxis1.LabelOffset = 5;
                 //
 				//
                 aPlotSurface2D1.Refresh();
