@@ -125,7 +125,7 @@ namespace MTFAnalysis
             
              try
             {
-                double average,new_average, max, all_max,range_min, range_max;
+                double average,new_average, max, variance,range_min, range_max;
                 double multiple = 0;
                 double per_average=0;
                 int i,nPos;
@@ -320,11 +320,11 @@ namespace MTFAnalysis
                         {
                             mytemp[j] = mytemp[j] / max;
                         }
-                        all_max = MyCalculateVar(mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
+                        variance = MyCalculateVar(mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
 
                         // An almost flat normalised region, with variance under 0.0001, has no
                         // visible bars and is marked unusable.
-                        if (all_max < 0.0001f)
+                        if (variance < 0.0001f)
                         {
                             clsCommon.wavedata_flag[i] = 0;
                         }
@@ -367,7 +367,7 @@ namespace MTFAnalysis
         {
             try
             {
-                double  max, all_max, range_min, range_max;
+                double  max, variance, range_min, range_max;
 
                 // Clears the results of earlier runs so that groups not reached in this run read
                 // as unusable.
@@ -473,7 +473,7 @@ namespace MTFAnalysis
                         {
                             mytemp[j] = mytemp[j] / max;
                         }
-                        all_max = MyCalculateVar(mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
+                        variance = MyCalculateVar(mytemp, clsCommon.wavedata_end[i] - clsCommon.wavedata_start[i]);
                         mytemp = null;
                         max = 0;
                     }

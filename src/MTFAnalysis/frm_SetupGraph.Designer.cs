@@ -466,7 +466,7 @@ namespace MTFAnalysis
             this.chkViewLine2.TabIndex = 29;
             this.chkViewLine2.Text = "グラフ表示";
             this.chkViewLine2.UseVisualStyleBackColor = true;
-            this.chkViewLine2.CheckedChanged += new System.EventHandler(this.chkView2_CheckedChanged);
+            this.chkViewLine2.CheckedChanged += new System.EventHandler(this.chkViewLine2_CheckedChanged);
             // 
             // chkViewLine1
             // 
@@ -480,7 +480,7 @@ namespace MTFAnalysis
             this.chkViewLine1.TabIndex = 28;
             this.chkViewLine1.Text = "グラフ表示";
             this.chkViewLine1.UseVisualStyleBackColor = true;
-            this.chkViewLine1.CheckedChanged += new System.EventHandler(this.chkView1_CheckedChanged);
+            this.chkViewLine1.CheckedChanged += new System.EventHandler(this.chkViewLine1_CheckedChanged);
             // 
             // label17
             // 

@@ -712,7 +712,7 @@ namespace MTFAnalysis
         /// This handler shows or hides the SWRF base line's colour, type and size controls and
         /// relabels the box. Hiding them does not reset their values, which are still saved on OK.
         /// </summary>
-        private void chkView1_CheckedChanged(object sender, EventArgs e)
+        private void chkViewLine1_CheckedChanged(object sender, EventArgs e)
         {
             if (chkViewLine1.Checked)
             {
@@ -771,7 +771,7 @@ namespace MTFAnalysis
         /// <summary>
         /// This does the same for the MTF base line.
         /// </summary>
-        private void chkView2_CheckedChanged(object sender, EventArgs e)
+        private void chkViewLine2_CheckedChanged(object sender, EventArgs e)
         {
             if (chkViewLine2.Checked)
             {
