@@ -234,8 +234,7 @@ namespace MTFAnalysis
 				//
                 aPlotSurface2D1.Refresh();
             }
-            catch (Exception ex) {
-                string sErr = ex.Message;
+            catch (Exception) {
             }
         }
         public static void Put_XY_Data2(InsPlot2D.Windows.PlotSurface2D aPlotSurface2D1)
@@ -722,8 +721,7 @@ namespace MTFAnalysis
 				//
                 aPlotSurface2D1.Refresh();
             }
-            catch (Exception ex) {
-                string sErr = ex.Message;
+            catch (Exception) {
             }
         }
 
@@ -898,9 +896,8 @@ namespace MTFAnalysis
 				//
                 aPlotSurface2D1.Refresh();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sErr = ex.Message;
             }
         }
 

@@ -117,11 +117,9 @@ namespace MTFAnalysis
                 if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
-            catch (Exception ex)  
+            catch (Exception)  
             {
-                // strErr keeps the exception message, but the box below shows only the fixed code
-                // -291.
-                string strErr = ex.Message;
+                // The box below shows only the fixed code -291, not the exception message.
                 status = -1;
                 // MessageBox.Show is modal, so the method returns -1 only after the user closes
                 // the warning.
@@ -160,9 +158,8 @@ namespace MTFAnalysis
                 if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 status = -1;
                 // Read and write failures use different codes, -290 and -291, so the message shows
                 // which direction failed.
@@ -206,9 +203,8 @@ namespace MTFAnalysis
                 if (Ret == 0) throw new System.IO.IOException();
                 status = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 status = -1;
                 MessageBox.Show("File error '-291':" + System.Environment.NewLine + "It failed in writing .ini file.", "File write error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -272,9 +268,8 @@ namespace MTFAnalysis
 
                 status = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 status = -1;
                 // The failure is reported to the user here; the caller sees only -1.
                 MessageBox.Show("File error '-290':" + System.Environment.NewLine + "It failed in reading .ini file.", "File read error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -342,9 +337,8 @@ namespace MTFAnalysis
 
                 status = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 status = -1;
                 MessageBox.Show("File error '-290':" + System.Environment.NewLine + "It failed in reading .ini file.", "File read error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -433,9 +427,8 @@ namespace MTFAnalysis
 
                 status = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 status = -1;
                 // The same -1 status and warning apply whichever of the eight reads threw.
                 MessageBox.Show("File error '-290':" + System.Environment.NewLine + "It failed in reading .ini file.", "File read error", MessageBoxButtons.OK, MessageBoxIcon.Warning);

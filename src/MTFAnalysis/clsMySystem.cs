@@ -106,9 +106,8 @@ namespace MTFAnalysis
 
                 return status;
             }
-            catch (Exception message)
+            catch (Exception)
             {
-                string a = message.Message;
                 return 0;
             }
         }
@@ -350,9 +349,8 @@ namespace MTFAnalysis
                     clsCommon.Copybaseline_flag[i] = 1;
                 }
              }
-             catch(Exception message)
+             catch(Exception)
              {
-                 string error = message.Message;
                  return -1;
              }
             return 0;
@@ -514,9 +512,8 @@ namespace MTFAnalysis
                     }
                 }
             }
-            catch (Exception message)
+            catch (Exception)
             {
-                string error = message.Message;
                 return -1;
             }
             return 0;
@@ -713,9 +710,8 @@ namespace MTFAnalysis
                     }
                 }
             }
-            catch (Exception message)
+            catch (Exception)
             {
-                string error = message.Message;
                 // The group that failed and those after it keep -9999, reset to 0 below.
                 minus = -9999;
             }

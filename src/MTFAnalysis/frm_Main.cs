@@ -118,9 +118,8 @@ namespace MTFAnalysis
                 clsIniFile.ReadIniSystem_Key(rFilePath, ref s1, ref gSaveWaveGraphDir, ref gSaveMtfGraphDir, ref gSaveSwrfDir);
                 if (s1 != "") clsCommon.DEF_DATA_FILE = Path.Combine(s1, clsCommon.Get_File_Name(clsCommon.DEF_DATA_FILE));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
             }
         }
 
@@ -495,9 +494,8 @@ namespace MTFAnalysis
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("ファイルを保存に失敗しました。", "ファイル保存確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return -1;
             }
@@ -519,9 +517,8 @@ namespace MTFAnalysis
                     rBitmap.Save(aFileName, ImageFormat.Jpeg);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("ファイルを保存に失敗しました。", "ファイル保存確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return -1;
             }

@@ -121,9 +121,8 @@ namespace MTFAnalysis
                 clsCommon.gFormWaveSplit_OkCancelFlag = true;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("波形分離設定に誤りがあります。", "設定確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -248,9 +247,8 @@ namespace MTFAnalysis
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return -1;
             }
             return 0;
@@ -329,9 +327,8 @@ namespace MTFAnalysis
                 DataGridView6.Refresh();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return -1;
             }
 
@@ -359,9 +356,8 @@ namespace MTFAnalysis
                 return MaxOrder;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return 0;
             }
         }
@@ -418,9 +414,8 @@ namespace MTFAnalysis
                 return rFlag;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return false;
             }
         }
@@ -466,9 +461,8 @@ namespace MTFAnalysis
                 DataGridView6.CurrentCell = DataGridView6[3, 0];
                 DataGridView6.Rows.Clear();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return -1;
             }
             return 0;
@@ -509,9 +503,8 @@ namespace MTFAnalysis
                 DataGridView6.Refresh();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 return -1;
             }
             return 0;
@@ -539,9 +532,8 @@ namespace MTFAnalysis
                 gPosCyclesValue = DataGridView6[2, gDataGridView6_Row].Value.ToString();
                 gPosLineValue = Int32.Parse(DataGridView6[3, gDataGridView6_Row].Value.ToString());
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("波形分離設定に誤りがあります。", "設定確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -639,9 +631,8 @@ namespace MTFAnalysis
                 DataGridView6.Refresh();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("波形分離設定に誤りがあります。", "設定確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -740,9 +731,8 @@ namespace MTFAnalysis
 
                 PlotSurface2D1.Refresh();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
             }
         }
 
@@ -883,9 +873,8 @@ namespace MTFAnalysis
                 aPlotSurface2D1.Refresh();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
             }
         }
 
@@ -964,9 +953,8 @@ namespace MTFAnalysis
 
                     MessageBox.Show("ファイルを保存しました。", "ファイル保存確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string sss = ex.Message;
                     MessageBox.Show("ファイルを保存に失敗しました。", "ファイル保存確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
@@ -1057,9 +1045,8 @@ namespace MTFAnalysis
                 MessageBox.Show("ファイルを読み込みました。", "ファイル読み込み確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sss = ex.Message;
                 MessageBox.Show("ファイルの読み込みに失敗しました。", "ファイル読み込み確認", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
